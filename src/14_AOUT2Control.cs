@@ -244,7 +244,7 @@ namespace Gardadex.SerialBus.Controls
 
     public override void SetDefaultState(ref stDefaultIoState ioState)
     {
-      int index = this.oz(enumModuleType.AOUT2, this.moduleIndex);
+      int index = this.GetModuleIndex(enumModuleType.AOUT2, this.moduleIndex);
       if (ioState.Aout2 == null)
         return;
       if (index >= 0)
@@ -261,7 +261,7 @@ namespace Gardadex.SerialBus.Controls
 
     public override void GetDefaultState(ref stDefaultIoState ioState)
     {
-      int index = this.oz(enumModuleType.AOUT2, this.moduleIndex);
+      int index = this.GetModuleIndex(enumModuleType.AOUT2, this.moduleIndex);
       if (index >= 0)
       {
         ioState.Aout2[index] = 0U;

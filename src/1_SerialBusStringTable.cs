@@ -10,4 +10,26 @@ internal static partial class SerialBusStringTable
   private static short tableSize;
   private static bool loaded;
   private static byte[] key;
+
+  internal static string m(int id)
+  {
+    lock (cache)
+    {
+      if (!loaded)
+      {
+        using (StreamReader table = new StreamReader(typeof(SerialBusStringTable).Assembly.GetManifestResourceStream("SerialBusStringTable.txt")))
+        {
+          string line;
+          while ((line = table.ReadLine()) != null)
+          {
+            int tab = line.IndexOf('\t');
+            if (tab > 0)
+              cache[int.Parse(line.Substring(0, tab))] = line.Substring(tab + 1);
+          }
+        }
+        loaded = true;
+      }
+      return cache[id];
+    }
+  }
 }

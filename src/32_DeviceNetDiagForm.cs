@@ -92,7 +92,7 @@ namespace Gardadex.SerialBus.Controls
           this.outputTextBox.AppendText(string.Format(SerialBusStringTable.m(-1235805656), (object) data.Length));
         }
         else
-          this.outputTextBox.AppendText(string.Format(SerialBusStringTable.m(-1235805629), (object) ((DivelbissPacket.DivelbissCommonRequestPacket) this.packet).PacketErrorDescription));
+          this.outputTextBox.AppendText(string.Format(SerialBusStringTable.m(-1235805629), (object) ((Divelbiss.Communications.DivelbissPacket.DivelbissCommonRequestPacket) this.packet).PacketErrorDescription));
       }
       else
         this.outputTextBox.AppendText(SerialBusStringTable.m(-1235805574));

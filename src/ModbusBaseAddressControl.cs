@@ -1,5 +1,5 @@
-using Telvotec.Communications;
-using Telvotec.Util;
+using Divelbiss.Communications;
+using Divelbiss.Util;
 using Gardadex.SerialBus.Communications;
 using System;
 using System.Windows.Forms;

@@ -177,42 +177,42 @@ namespace Gardadex.SerialBus.Controls
 		{
 			switch (type)
 			{
-				case enumModuleType.Carrier:
+				case enumModuleType.DIN8:
 					moduleInputWordCount_ = 8;
 					moduleOutputWordCount_ = 0;
 					moduleStatusWordCount_ = 0;
 					break;
-				case enumModuleType.Carrier16Word:
+				case enumModuleType.DIN16:
 					moduleInputWordCount_ = 16;
 					moduleOutputWordCount_ = 0;
 					moduleStatusWordCount_ = 0;
 					break;
-				case enumModuleType.Connector:
+				case enumModuleType.DOUT8:
 					moduleInputWordCount_ = 0;
 					moduleOutputWordCount_ = 8;
 					moduleStatusWordCount_ = 8;
 					break;
-				case enumModuleType.Connector16Word:
+				case enumModuleType.DIO8:
 					moduleInputWordCount_ = 8;
 					moduleOutputWordCount_ = 8;
 					moduleStatusWordCount_ = 8;
 					break;
-				case enumModuleType.InDiscrete:
+				case enumModuleType.RLY4B:
 					moduleInputWordCount_ = 0;
 					moduleOutputWordCount_ = 4;
 					moduleStatusWordCount_ = 0;
 					break;
-				case enumModuleType.MotionIO:
+				case enumModuleType.DOUT24B:
 					moduleInputWordCount_ = 0;
 					moduleOutputWordCount_ = 24; //16 + 8
 					moduleStatusWordCount_ = 12; //8 + 4
 					break;
-				case enumModuleType.Servo:
+				case enumModuleType.AIN2:
 					moduleInputWordCount_ = 32;
 					moduleOutputWordCount_ = 0;
 					moduleStatusWordCount_ = 0;
 					break;
-				case enumModuleType.Stepper:
+				case enumModuleType.AOUT2:
 					moduleInputWordCount_ = 0;
 					moduleOutputWordCount_ = 32;
 					moduleStatusWordCount_ = 0;
@@ -265,7 +265,7 @@ namespace Gardadex.SerialBus.Controls
 						networkOutputDataMappingGridView.Rows[j / 8].Cells[8 - e].Value = "";
 					}
 					if ((deviceNetSerialInfo_.deviceNetSettings.deviceNetSettings & 
-						(Byte)enumDeviceNetSettings.ExplicitMessaging) != 0 && e == 3 && (j + e) > nMaxByteValue_)
+						enumDeviceNetSettings.ExplicitMessaging) != 0 && e == 3 && (j + e) > nMaxByteValue_)
 						break;
 				}
 			}
@@ -360,7 +360,7 @@ namespace Gardadex.SerialBus.Controls
 			#endregion
 			// if explicit messaging is enabled ...
 			if ((deviceNetSerialInfo_.deviceNetSettings.deviceNetSettings &
-				(Byte)enumDeviceNetSettings.ExplicitMessaging) != 0)
+				enumDeviceNetSettings.ExplicitMessaging) != 0)
 			{
 				DeviceNetInitialData();
 				DeviceNetBodyDataNoExplicit();
@@ -368,7 +368,7 @@ namespace Gardadex.SerialBus.Controls
 				return;
 			}
 			if ((deviceNetSerialInfo_.deviceNetSettings.deviceNetSettings &
-				(Byte)enumDeviceNetSettings.Negotiate) != 0)
+				enumDeviceNetSettings.Negotiate) != 0)
 			{
 				// negotiated is 32 words ...
 				moduleOutputWordCount_ = 32;
@@ -397,7 +397,7 @@ namespace Gardadex.SerialBus.Controls
 						outArray_[8 - j] = "";
 					}
 					if ((deviceNetSerialInfo_.deviceNetSettings.deviceNetSettings &
-						(Byte)enumDeviceNetSettings.ExplicitMessaging) != 0 && j == 3 && (i+j) > nMaxByteValue_)
+						enumDeviceNetSettings.ExplicitMessaging) != 0 && j == 3 && (i+j) > nMaxByteValue_)
 						break;
 				}
 				// add the rows now ...
@@ -427,7 +427,7 @@ namespace Gardadex.SerialBus.Controls
 									// update the row number ...
 									inArray_[0] = inputDataRow_.ToString();
 									if ((deviceNetSerialInfo_.deviceNetSettings.deviceNetSettings &
-										(Byte)enumDeviceNetSettings.PackedData) != 0 && e>=(moduleInputWordCount_+moduleStatusWordCount_))
+										enumDeviceNetSettings.PackedData) != 0 && e>=(moduleInputWordCount_+moduleStatusWordCount_))
 										break;
 									for (int k = 0; k < 8; k++)
 									{
@@ -462,14 +462,14 @@ namespace Gardadex.SerialBus.Controls
 									// update the row number ...
 									outArray_[0] = outputDataRow_.ToString();
 									if ((deviceNetSerialInfo_.deviceNetSettings.deviceNetSettings &
-										(Byte)enumDeviceNetSettings.PackedData) != 0 && e>=moduleOutputWordCount_)
+										enumDeviceNetSettings.PackedData) != 0 && e>=moduleOutputWordCount_)
 										break;
 									// populate the rows ...
 									for (int k = 0; k < 8; k++)
 									{
 										if ((e + k) < moduleOutputWordCount_)
 										{
-											if ((j == (int)enumModuleType.InDiscrete) && (k >= 4))
+											if ((j == (int)enumModuleType.RLY4B) && (k >= 4))
 											{
 												outArray_[8 - k] = "";
 											}
@@ -519,12 +519,12 @@ namespace Gardadex.SerialBus.Controls
 							if (moduleOutputWordCount_ > 0 || moduleInputWordCount_ > 0 || moduleStatusWordCount_ > 0)
 							{
 								inArray_[0] = String.Format("{0}", nCurrentAddress);
-								if (i == (int)enumModuleType.MotionIO)
+								if (i == (int)enumModuleType.DOUT24B)
 								{
 									inArray_[1] = String.Format("Slave {0:D}", SvControl.moduleAddress[i * 8 + e]);
 									inArray_[2] = String.Format("{0} OUT", (enumModuleType)i);
 								}
-								else if(i== (int)enumModuleType.Stepper)
+								else if(i== (int)enumModuleType.AOUT2)
 								{
 									inArray_[1] = String.Format("Slave {0:D}", SvControl.moduleAddress[i * 8 + e]);
 									inArray_[2] = String.Format("{0} OUT", (enumModuleType)i);
@@ -546,12 +546,12 @@ namespace Gardadex.SerialBus.Controls
 								moduleStatusWordCount_ > 16)
 							{
 								inArray_[0] = String.Format("{0}", nCurrentAddress);
-								if (i == (int)enumModuleType.MotionIO)
+								if (i == (int)enumModuleType.DOUT24B)
 								{
 									inArray_[1] = String.Format("Slave {0:D}", SvControl.moduleAddress[i * 8 + e]);
 									inArray_[2] = String.Format("{0} OUT2", (enumModuleType)i);
 								}
-								else if(i == (int)enumModuleType.Stepper)
+								else if(i == (int)enumModuleType.AOUT2)
 								{
 									inArray_[1] = String.Format("Slave {0:D}", SvControl.moduleAddress[i * 8 + e]);
 									inArray_[2] = String.Format("{0} OUT2", (enumModuleType)i);
@@ -597,12 +597,12 @@ namespace Gardadex.SerialBus.Controls
 							if (moduleOutputWordCount_ > 0 || moduleInputWordCount_ > 0 || moduleStatusWordCount_ > 0)
 							{
 								inArray_[0] = String.Format("{0}", nCurrentAddress);
-								if (i == (int)enumModuleType.MotionIO)
+								if (i == (int)enumModuleType.DOUT24B)
 								{
 									inArray_[1] = String.Format("Slave {0:D}", SvControl.moduleAddress[i * 8 + e]);
 									inArray_[2] = String.Format("{0} Status Bits", (enumModuleType)i);
 								}
-								else if (i == (int)enumModuleType.Servo)
+								else if (i == (int)enumModuleType.AIN2)
 								{
 									inArray_[1] = String.Format("Slave {0:D}", SvControl.moduleAddress[i * 8 + e]);
 									inArray_[2] = String.Format("{0} Status Bits", (enumModuleType)i);
@@ -636,12 +636,12 @@ namespace Gardadex.SerialBus.Controls
 								moduleStatusWordCount_ > 16)
 							{
 								inArray_[0] = String.Format("{0}", nCurrentAddress);
-								if (i == (int)enumModuleType.MotionIO)
+								if (i == (int)enumModuleType.DOUT24B)
 								{
 									inArray_[1] = String.Format("Slave {0:D}", SvControl.moduleAddress[i * 8 + e]);
 									inArray_[2] = String.Format("{0} Input2", (enumModuleType)i);
 								}
-								else if (i == (int)enumModuleType.Servo)
+								else if (i == (int)enumModuleType.AIN2)
 								{
 									inArray_[1] = String.Format("Slave {0:D}", SvControl.moduleAddress[i * 8 + e]);
 									inArray_[2] = String.Format("{0} Input2", (enumModuleType)i);

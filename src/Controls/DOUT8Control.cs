@@ -5,7 +5,7 @@ using System.Text;
 using System.Windows.Forms;
 
 using Gardadex.SerialBus.Communications;
-using Divelbiss.Communications.TargetCommunications;
+using static Divelbiss.Communications.TargetCommunications;
 
 namespace Gardadex.SerialBus.Controls
 {
@@ -477,7 +477,7 @@ namespace Gardadex.SerialBus.Controls
                 System.Threading.Thread.Sleep(10);
             }
             
-            enumPacketError packetError = svPacket.ReadDigitalInputs8(bySlaveAddr, 4, ref input);
+            enumPacketError packetError = svPacket.ReadDigitalInputs8(bySlaveAddr, 4, out input);
             if (packetError == enumPacketError.PacketNoError)
             {
                 if (Firmware < SupportedVersions.ver2_1_0_0)
@@ -492,7 +492,7 @@ namespace Gardadex.SerialBus.Controls
                         din[i].Checked = false;
                 }
             }
-            packetError = svPacket.ReadDigitalOutputs8(bySlaveAddr, 2, ref input);
+            packetError = svPacket.ReadDigitalOutputs8(bySlaveAddr, 2, out input);
             if (packetError == enumPacketError.PacketNoError)
             {
                 bUpdate = true;
@@ -601,7 +601,7 @@ namespace Gardadex.SerialBus.Controls
         /// </summary>
         public enumModuleType ModuleType
         {
-            get { return enumModuleType.eMT_DOUT8; }
+            get { return enumModuleType.DOUT8; }
         }
 
         /// <summary>
@@ -610,7 +610,7 @@ namespace Gardadex.SerialBus.Controls
         /// <param name="ioState"></param>
         public override void SetDefaultState(ref stDefaultIoState ioState)
         {
-            int index = GetModuleIndex(enumModuleType.eMT_DOUT8, bySlaveAddr);
+            int index = GetModuleIndex(enumModuleType.DOUT8, bySlaveAddr);
             if (ioState.Dout8 == null)
             {
                 label1.Visible = false;
@@ -636,7 +636,7 @@ namespace Gardadex.SerialBus.Controls
         /// <param name="ioState"></param>
         public override void GetDefaultState(ref stDefaultIoState ioState)
         {
-            int index = GetModuleIndex(enumModuleType.eMT_DOUT8, bySlaveAddr);
+            int index = GetModuleIndex(enumModuleType.DOUT8, bySlaveAddr);
             if (index >= 0)
             {
                 ioState.Dout8[index] = 0;

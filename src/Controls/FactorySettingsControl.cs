@@ -3,7 +3,7 @@ using System.Drawing;
 using System.Windows.Forms;
 
 using Gardadex.SerialBus.Communications;
-using Divelbiss.Communications.TargetCommunications;
+using static Divelbiss.Communications.TargetCommunications;
 
 namespace Gardadex.SerialBus.Controls
 {
@@ -55,12 +55,12 @@ namespace Gardadex.SerialBus.Controls
                 else
                     checkBox2.Checked = false;
 
-                if ((Protocols & enumSupportedProtocols.eSP_ModbusTcp) == enumSupportedProtocols.eSP_ModbusTcp)
+                if ((Protocols & enumSupportedProtocols.ModbusTcpIp) == enumSupportedProtocols.ModbusTcpIp)
                     checkBox1.Checked = true;
                 else
                     checkBox1.Checked = false;
 
-                if ((Protocols & enumSupportedProtocols.eSP_DeviceNet) == enumSupportedProtocols.eSP_DeviceNet)
+                if ((Protocols & enumSupportedProtocols.DeviceNetCip) == enumSupportedProtocols.DeviceNetCip)
                     checkBox3.Checked = true;
                 else
                     checkBox3.Checked = false;
@@ -94,9 +94,9 @@ namespace Gardadex.SerialBus.Controls
             if (checkBox2.Checked )
                 Settings.supportedProtocols |= (uint)enumSupportedProtocols.eSP_EthernetIp;
             if (checkBox1.Checked)
-                Settings.supportedProtocols |= (uint)enumSupportedProtocols.eSP_ModbusTcp;
+                Settings.supportedProtocols |= (uint)enumSupportedProtocols.ModbusTcpIp;
             if (checkBox3.Checked)
-                Settings.supportedProtocols |= (uint)enumSupportedProtocols.eSP_DeviceNet;
+                Settings.supportedProtocols |= (uint)enumSupportedProtocols.DeviceNetCip;
             if (checkBox4.Checked)
                 Settings.supportedProtocols |= (uint)enumSupportedProtocols.eSP_ProfiNetIO;
 

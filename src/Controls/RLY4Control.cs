@@ -88,7 +88,7 @@ namespace Gardadex.SerialBus.Controls
             
             byte regIn = 0;
 
-            if (TargetCommunications.enumPacketError.PACKET_ERROR_NONE == m_packet.ReadDigitalOutputs8(m_moduleAddress, 2, ref regIn))
+            if (TargetCommunications.enumPacketError.PACKET_ERROR_NONE == m_packet.ReadDigitalOutputs8(m_moduleAddress, 2, out regIn))
             {
                 m_bUpdatingControls = true;
 
@@ -210,7 +210,7 @@ namespace Gardadex.SerialBus.Controls
         {
             get
             {
-                return enumModuleType.SV_MODULE_TYPE_RLY4;
+                return enumModuleType.RLY4B;
             }
         }
 

@@ -41,7 +41,7 @@ namespace Gardadex.SerialBus.Controls
 
         internal byte GetModuleAddress(enumModuleType moduleType, int index)
         {
-            if (moduleType <= enumModuleType.SV_MODULE_TYPE_HLAx_PSND)
+            if (moduleType <= enumModuleType.AIN2)
             {
                 if (index < 8)
                     return moduleAddress[(int)moduleType * 8 + index];
@@ -52,7 +52,7 @@ namespace Gardadex.SerialBus.Controls
 
         internal int GetModuleIndex(enumModuleType moduleType, byte address)
         {
-            if (moduleType <= enumModuleType.SV_MODULE_TYPE_HLAx_PSND)
+            if (moduleType <= enumModuleType.AIN2)
             {
                 for (int x = 0; x < 8; x++)
                 {

@@ -5,11 +5,11 @@ using System.IO;
 using System.Runtime.InteropServices;
 using System.Windows.Forms;
 using Gardadex.SerialBus.Communications;
-using Telvotec.Communications;
-using Telvotec.Communications.TelvotecPacket;
-using Telvotec.Communications.TargetCommunications;
-using Telvotec.Util;
-using Telvotec.Communications.TelvotecBootloader;
+using Divelbiss.Communications;
+using Divelbiss.Communications.DivelbissPacket;
+using static Divelbiss.Communications.TargetCommunications;
+using Divelbiss.Util;
+using Divelbiss.Communications.DivelbissBootloader;
 
 namespace Gardadex.SerialBus.Controls
 {
@@ -250,10 +250,10 @@ namespace Gardadex.SerialBus.Controls
             stIoSettings ioSettings = new stIoSettings();
             stDefaultIoState ioDefault = new stDefaultIoState();
             stComSettings comSettings = new stComSettings();
-            TelvotecBootloaderEthernetSetup ethernetSettings = new TelvotecBootloaderEthernetSetup();
+            DivelbissBootloaderEthernetSetup ethernetSettings = new DivelbissBootloaderEthernetSetup();
             stModbusSettings modbusSettings = new stModbusSettings();
             stDeviceNetSerial deviceNetInfo = new stDeviceNetSerial();
-            TelvotecBootloaderEthernetSetup newEthernetSettings = new TelvotecBootloaderEthernetSetup();
+            DivelbissBootloaderEthernetSetup newEthernetSettings = new DivelbissBootloaderEthernetSetup();
             enumPacketError packetError;
             uint uSerialNumber;
             string sError = string.Empty;
@@ -262,12 +262,12 @@ namespace Gardadex.SerialBus.Controls
             {
                 this.bRetrieved = true;
                 // retrieve static information from the target
-                if ((packetError = ((TelvotecCommonRequestPacket)this.packet).GetTargetVersion(out b, out bytes, out sError)) == enumPacketError.noError)
+                if ((packetError = ((DivelbissCommonRequestPacket)this.packet).GetTargetVersion(out b, out bytes, out sError)) == enumPacketError.noError)
                 {
                     this.textBoxPartNumber.Text = string.Format("{0}.{1:D2}.{2:D2}.{3:D2}", b[0], b[1], b[2], b[3]);
                     this.textBoxFirmwareRevision.Text = string.Format("{0}.{1:D2}.{2:D2}.{3:D2}", bytes[0], bytes[1], bytes[2], bytes[3]);
                 }
-                if ((packetError = ((TelvotecCommonRequestPacket)this.packet).GetSerialNumber(out uSerialNumber)) == enumPacketError.noError)
+                if ((packetError = ((DivelbissCommonRequestPacket)this.packet).GetSerialNumber(out uSerialNumber)) == enumPacketError.noError)
                 {
                     if (uSerialNumber == 0xffffffff)
                     {
@@ -378,7 +378,7 @@ namespace Gardadex.SerialBus.Controls
                     stIoSettings tempIoSettings = new stIoSettings();
                     stDefaultIoState tempIoDefault = new stDefaultIoState();
                     stComSettings tempComSettings = new stComSettings();
-                    TelvotecBootloaderEthernetSetup tempEthernetSettings = new TelvotecBootloaderEthernetSetup();
+                    DivelbissBootloaderEthernetSetup tempEthernetSettings = new DivelbissBootloaderEthernetSetup();
                     stModbusSettings tempModbusSettings = new stModbusSettings();
                     stDeviceNetSettings tempDeviceNetInfo = new stDeviceNetSettings();
                     // read the target's settings
@@ -400,7 +400,7 @@ namespace Gardadex.SerialBus.Controls
                                 tempIoSettings = (stIoSettings)DivMarshal.FromByteArray(reader.ReadBytes(Marshal.SizeOf(tempIoSettings)), typeof(stIoSettings));
                                 tempIoDefault = (stDefaultIoState)DivMarshal.FromByteArray(reader.ReadBytes(Marshal.SizeOf(tempIoDefault)), typeof(stDefaultIoState));
                                 tempComSettings = (stComSettings)DivMarshal.FromByteArray(reader.ReadBytes(Marshal.SizeOf(tempComSettings)), typeof(stComSettings));
-                                tempEthernetSettings = (TelvotecBootloaderEthernetSetup)DivMarshal.FromByteArray(reader.ReadBytes(Marshal.SizeOf(tempEthernetSettings)), typeof(TelvotecBootloaderEthernetSetup));
+                                tempEthernetSettings = (DivelbissBootloaderEthernetSetup)DivMarshal.FromByteArray(reader.ReadBytes(Marshal.SizeOf(tempEthernetSettings)), typeof(DivelbissBootloaderEthernetSetup));
                                 tempModbusSettings = (stModbusSettings)DivMarshal.FromByteArray(reader.ReadBytes(Marshal.SizeOf(tempModbusSettings)), typeof(stModbusSettings));
                                 tempDeviceNetInfo = (stDeviceNetSettings)DivMarshal.FromByteArray(reader.ReadBytes(Marshal.SizeOf(tempDeviceNetInfo)), typeof(stDeviceNetSettings));
                                 newEthernetSettings.macAddr.CopyTo(tempEthernetSettings.macAddr, 0);
@@ -454,7 +454,7 @@ namespace Gardadex.SerialBus.Controls
                 return;
             }
             MessageBox.Show(string.Format("Failed to reset EEprom to defaults.{0}",
-                ((TelvotecCommonRequestPacket)this.packet).PacketErrorDescription));
+                ((DivelbissCommonRequestPacket)this.packet).PacketErrorDescription));
         }
 
         private void buttonLoadSettings_Click(object sender, EventArgs e)

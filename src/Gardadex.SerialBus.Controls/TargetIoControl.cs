@@ -2072,7 +2072,7 @@ namespace Gardadex.SerialBus.Controls
                 buttonApply.Enabled = false;
             }
 
-            if ((error = packet.GetSvStatus(ref svState, ref svFaults)) == TargetCommunications.enumPacketError.NoError)
+            if ((error = packet.GetSvStatus(out svState, out svFaults)) == TargetCommunications.enumPacketError.NoError)
             {
                 updatingControls = true;
                 mask = 1;

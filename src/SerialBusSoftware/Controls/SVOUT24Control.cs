@@ -217,7 +217,7 @@ namespace Gardadex.SerialBus.Controls
 
         public enumModuleType ModuleType
         {
-            get { return enumModuleType.ModuleTypeSVOUT24; }
+            get { return enumModuleType.SVOUT24; }
         }
 
 		/// <summary>

@@ -114,7 +114,7 @@ namespace Gardadex.SerialBus.Controls
 
 			if(this.outputsUpdated)
 			{
-				if(spacket.WriteDigitalOutputs8(this.address, start, number, this.dioOutputs) != TargetCommunications.enumPacketError.ePacketErrorNone)
+				if(spacket.WriteDigitalOutputs8(this.address, (byte)2, (byte)0xFF, this.dioOutputs) != TargetCommunications.enumPacketError.ePacketErrorNone)
 				{
 					System.Console.WriteLine("Unable to write Outputs");
 					outputsUpdated = false;
@@ -227,7 +227,7 @@ namespace Gardadex.SerialBus.Controls
 		//Set the Default state for the control
 		public override void SetDefaultState(ref stDefaultIoState ioState)
 		{
-			int number = GetNumberDefaults(enumModuleType.eModuleTypeDio8, address);
+			int number = GetModuleIndex(enumModuleType.DIO8, address);
 
 			if(ioState.Dio8 == null)
 			{
@@ -245,7 +245,7 @@ namespace Gardadex.SerialBus.Controls
 		//Get the Default state from the control
 		public override void GetDefaultState(ref stDefaultIoState ioState)
 		{
-			int number = GetNumberDefaults(enumModuleType.eModuleTypeDio8, address);
+			int number = GetModuleIndex(enumModuleType.DIO8, address);
 			
 			if(number >= 0 && ioState.Dio8 != null)
 			{
@@ -280,7 +280,7 @@ namespace Gardadex.SerialBus.Controls
 		#region Properties
 			public enumModuleType ModuleType
 			{
-				get { return enumModuleType.eModuleTypeDio8; }
+				get { return enumModuleType.DIO8; }
 			}
 
 		#endregion

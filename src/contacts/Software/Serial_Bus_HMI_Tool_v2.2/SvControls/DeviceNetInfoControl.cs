@@ -4,8 +4,8 @@ using System.Windows.Forms;
 using System.Drawing;
 
 using Gardadex.SerialBus.Communications;
-using Telvotec.Communications;
-using Telvotec.Util;
+using Divelbiss.Communications;
+using Divelbiss.Util;
 
 namespace Gardadex.SerialBus.Controls
 {

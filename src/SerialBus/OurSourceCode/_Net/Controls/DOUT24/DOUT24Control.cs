@@ -297,7 +297,7 @@ namespace Gardadex.SerialBus.Controls
         /// </remarks>
 		public override void SetDefaultState(ref stDefaultIoState ioState )
 		{
-            int mynewIndex = IndexForModuleAndID( enumModuleType.DOUT24, m_moduleID );
+            int mynewIndex = GetModuleIndex( enumModuleType.DOUT24B, m_moduleID );
 
             if (ioState.Dout24 == null)
             {
@@ -326,7 +326,7 @@ namespace Gardadex.SerialBus.Controls
         /// </remarks>
 		public override void GetDefaultState( ref stDefaultIoState ioState )
 		{
-		    int mynewIndex = IndexForModuleAndID( enumModuleType.DOUT24, m_moduleID );
+		    int mynewIndex = GetModuleIndex( enumModuleType.DOUT24B, m_moduleID );
             if (mynewIndex >= 0)
             {
                 ioState.Dout24[mynewIndex] = 0;
@@ -348,7 +348,7 @@ namespace Gardadex.SerialBus.Controls
         {
             get
             {
-                return enumModuleType.DOUT24;
+                return enumModuleType.DOUT24B;
             }
         }
         #endregion ISvIoControl Methods
