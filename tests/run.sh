@@ -7,6 +7,6 @@ if ! dpkg -s mono-devel xvfb libgdiplus >/dev/null 2>&1; then
     apt-get update -qq
     DEBIAN_FRONTEND=noninteractive apt-get install -y -qq mono-devel xvfb libgdiplus >/dev/null
 fi
-dotnet build tests/Gardadex.SerialBus.Controls.Tests.csproj -nologo -v q
+dotnet build tests/Gardadex.SerialBus.Controls.Tests.csproj -nologo -v q -clp:ErrorsOnly
 xvfb-run -a mono "${NUGET_PACKAGES:-$HOME/.nuget/packages}/xunit.runner.console/2.9.3/tools/net48/xunit.console.exe" \
     tests/bin/Debug/net48/Gardadex.SerialBus.Controls.Tests.dll -parallel none
