@@ -3,9 +3,9 @@
 # the stand-ins, the example and the tests, and runs the tests under Xvfb and Mono.
 set -euo pipefail
 cd "$(dirname "$0")/.."
-if ! dpkg -s mono-devel xvfb libgdiplus >/dev/null 2>&1; then
+if ! dpkg -s mono-devel xvfb xauth libgdiplus >/dev/null 2>&1; then
     apt-get update -qq
-    DEBIAN_FRONTEND=noninteractive apt-get install -y -qq mono-devel xvfb libgdiplus >/dev/null
+    DEBIAN_FRONTEND=noninteractive apt-get install -y -qq mono-devel xvfb xauth libgdiplus >/dev/null
 fi
 dotnet build tests/Gardadex.SerialBus.Controls.Tests.csproj -nologo -v q -clp:ErrorsOnly
 dotnet build example/Example.csproj -nologo -v q -clp:ErrorsOnly
