@@ -1,4 +1,4 @@
-// Plays the host tool: shows the library's controls, one tab each, on the stand-in target from stubs/.
+// Plays the host tool: shows the library's controls, one tab each, and the factory settings dialog, on the stand-in target from stubs/.
 using System;
 using System.Windows.Forms;
 using Gardadex.SerialBus.Communications;
@@ -48,9 +48,19 @@ static class Program
         AddTab(tabs, "Target Info", ControlGenerator.enumControlType.TargetInfo, packet, version, true, true);
         AddTab(tabs, "Target I/O", ControlGenerator.enumControlType.TargetIo, packet, version);
         AddTab(tabs, "Communications", ControlGenerator.enumControlType.TargetComsSetup, packet, version);
-        AddTab(tabs, "Factory Settings", ControlGenerator.enumControlType.FactorySettings, packet, version);
         AddTab(tabs, "I/O Bus", ControlGenerator.enumControlType.IoBus, packet, version);
         form.Controls.Add(tabs);
+        // a dialog control, opened as TargetComSetupControl opens the serial port settings
+        Button factorySettings = new Button { Text = "Factory Settings", Dock = DockStyle.Top };
+        factorySettings.Click += (sender, e) =>
+        {
+            UserControl control = ControlGenerator.GetControl(ControlGenerator.enumControlType.FactorySettings, version);
+            ((SvControl)control).Init(packet, version);
+            Form setupWindow = new Form { Text = "Factory Settings", ClientSize = control.Size };
+            setupWindow.Controls.Add(control);
+            setupWindow.ShowDialog();
+        };
+        form.Controls.Add(factorySettings);
 
         Timer timer = new Timer { Interval = 250 };
         timer.Tick += (sender, e) => ((SvControl)tabs.SelectedTab.Controls[0]).UpdateControl();
