@@ -160,6 +160,7 @@ namespace Gardadex.SerialBus.Controls
       ushort value = 0;
       if (this.outputChanged)
       {
+        this.outputChanged = false;
         for (byte index = 0; (int) index < 2; ++index)
         {
           int shift = (int) index * 16;
@@ -168,7 +169,7 @@ namespace Gardadex.SerialBus.Controls
           if ((TargetCommunications.enumPacketError) this.packet.WriteAnalogOutputs16(this.moduleIndex, index, data) != TargetCommunications.enumPacketError.NoError)
           {
             Console.WriteLine(SerialBusStringTable.m(-1235797196));
-            this.outputChanged = false;
+            this.outputChanged = true;
           }
         }
         Thread.Sleep(10);

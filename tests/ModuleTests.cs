@@ -19,6 +19,15 @@ public class ModuleTests
 
     static bool[] Bits(uint value, int count) => Enumerable.Range(0, count).Select(i => (value >> i & 1) != 0).ToArray();
 
+    /// <summary>Polls once with the target lost, so that a toggled output's write fails, then once with it back.</summary>
+    void PollLostThenBack(SvControl control)
+    {
+        target.Connected = false;
+        control.UpdateControl();
+        target.Connected = true;
+        control.UpdateControl();
+    }
+
     static stDefaultIoState Defaults()
     {
         var state = new stDefaultIoState();
@@ -67,8 +76,12 @@ public class ModuleTests
         Assert.Equal(Bits(0x02, 8), Checked(control, "DOUT{0}CheckBox", 8));
 
         control.Check("DOUT3CheckBox");
-        control.UpdateControl();
+        PollLostThenBack(control);
         Assert.Equal(0x06u, target.Outputs[(0xA0, 2)]);
+        target.Outputs[(0xA0, 2)] = 0x02;
+        control.UpdateControl();
+        Assert.Equal(0x02u, target.Outputs[(0xA0, 2)]);
+        control.Check("DOUT3CheckBox");
         var io = (ISvIoControl)control;
         uint data = 0;
         Assert.True(io.GetNewOutputState(ref data));
@@ -82,6 +95,8 @@ public class ModuleTests
         Assert.Equal(0x06, bytes[0]);
         io.UpdateControl(4, 0x80);
         Assert.Equal(Bits(0x80, 8), Checked(control, "DOUT{0}CheckBox", 8));
+        io.UpdateControl(new ushort[] { 0 }, new ushort[] { 0x40 }, 0);
+        Assert.False(io.GetNewOutputState(ref data));
 
         var defaults = Defaults();
         defaults.Dout8[0] = 0x81;
@@ -106,15 +121,21 @@ public class ModuleTests
         Assert.Equal(Bits(0x04, 8), Checked(control, "checkBoxQuad8{0}", 8));
 
         control.Check("checkBoxQuad81");
-        control.UpdateControl();
+        PollLostThenBack(control);
         Assert.Equal(0x05u, target.Outputs[(0xB0, 2)]);
         Assert.Equal(Bits(0x05, 8), Checked(control, "checkBoxQuad8{0}", 8));
+        target.Outputs[(0xB0, 2)] = 0x04;
+        control.UpdateControl();
+        Assert.Equal(0x04u, target.Outputs[(0xB0, 2)]);
 
         var io = (ISvIoControl)control;
         io.UpdateControl(new ushort[] { 0x0203 }, new ushort[] { 0x10 }, 0);
         Assert.Equal(Bits(0x03, 8), Checked(control, "checkBoxOut8{0}", 8));
         Assert.Equal(Bits(0x02, 8), Checked(control, "checkBoxEdge8{0}", 8));
         Assert.Equal(Bits(0x10, 8), Checked(control, "checkBoxQuad8{0}", 8));
+        io.UpdateControl(4, 0x20);
+        uint data = 0;
+        Assert.False(io.GetNewOutputState(ref data));
 
         var defaults = Defaults();
         defaults.Dio8[0] = 0x11;
@@ -133,8 +154,16 @@ public class ModuleTests
         control.UpdateControl();
         Assert.Equal(Bits(0x01, 4), Checked(control, "cbRly{0}", 4));
         control.Check("cbRly3");
-        control.UpdateControl();
+        PollLostThenBack(control);
         Assert.Equal(0xF5u, target.Outputs[(0xE2, 2)]);
+        target.Outputs[(0xE2, 2)] = 0xF1;
+        control.UpdateControl();
+        Assert.Equal(0xF1u, target.Outputs[(0xE2, 2)]);
+        var io = (ISvIoControl)control;
+        io.UpdateControl(4, 0x2);
+        Assert.Equal(Bits(0x2, 4), Checked(control, "cbRly{0}", 4));
+        uint data = 0;
+        Assert.False(io.GetNewOutputState(ref data));
 
         var defaults = Defaults();
         defaults.Rly4[1] = 0x08;
@@ -155,13 +184,19 @@ public class ModuleTests
         Assert.Equal(Bits(0x801, 12), Checked(control, "m_reader{0}", 12));
         Assert.Equal(Bits(0x800000, 24), Checked(control, "m_switch{0}", 24));
         control.Check("m_switch1");
-        control.UpdateControl();
+        PollLostThenBack(control);
         Assert.Equal(0x800001u, target.Outputs[(0xC0, 2)]);
+        target.Outputs[(0xC0, 2)] = 0x800000;
+        control.UpdateControl();
+        Assert.Equal(0x800000u, target.Outputs[(0xC0, 2)]);
 
         var io = (ISvIoControl)control;
         io.UpdateControl(new ushort[] { 0x0002 }, new ushort[] { 0x0004, 0x0001 }, 0);
         Assert.Equal(Bits(0x2, 12), Checked(control, "m_reader{0}", 12));
         Assert.Equal(Bits(0x010004, 24), Checked(control, "m_switch{0}", 24));
+        io.UpdateControl(4, 0x8);
+        uint data = 0;
+        Assert.False(io.GetNewOutputState(ref data));
 
         var defaults = Defaults();
         defaults.Dout24[0] = 0x400001;
@@ -181,9 +216,12 @@ public class ModuleTests
         control.UpdateControl();
         Assert.Equal("2000", control.Find<TextBox>("outputTextBox2").Text);
         control.Find<TextBox>("outputTextBox1").Type("3000");
-        control.UpdateControl();
+        PollLostThenBack(control);
         Assert.Equal(3000u, target.Outputs[(0x28, 0)]);
         Assert.Equal(2000u, target.Outputs[(0x28, 1)]);
+        target.Outputs[(0x28, 0)] = 1000;
+        control.UpdateControl();
+        Assert.Equal(1000u, target.Outputs[(0x28, 0)]);
 
         control.Find<TextBox>("addressTextBox").Focus();
         var io = (ISvIoControl)control;
@@ -224,8 +262,11 @@ public class ModuleTests
         Assert.Equal(Bits(0x1, 24), Checked(control, "OC{0:00}", 24));
         Assert.Equal(Bits(0x2, 24), Checked(control, "Ch{0:00}", 24));
         control.Check("OC20");
-        control.UpdateControl();
+        PollLostThenBack(control);
         Assert.Equal(0x080001u, target.SvOutputs);
+        target.SvOutputs = 0x000001;
+        control.UpdateControl();
+        Assert.Equal(0x000001u, target.SvOutputs);
         var io = (ISvIoControl)control;
         io.UpdateControl((int)enumModuleAttribute.AttribSvCurrentOutputs, 0x800000);
         Assert.Equal(Bits(0x800000, 24), Checked(control, "OC{0:00}", 24));

@@ -25,8 +25,14 @@ public class TargetSetupTests
         Assert.True(control.Find<CheckBox>("checkBoxSvDefault2").Checked);
 
         control.Check("checkBoxSv2");
+        target.Connected = false;
+        control.UpdateControl();
+        target.Connected = true;
         control.UpdateControl();
         Assert.Equal(0x7u, target.SvOutputs);
+        target.SvOutputs = 0x5;
+        control.UpdateControl();
+        Assert.Equal(0x5u, target.SvOutputs);
 
         control.Check("checkBoxSvActive5");
         control.Check("checkBoxSvDefault24");

@@ -468,11 +468,12 @@ namespace Gardadex.SerialBus.Controls
             if (bNewState)
             {
                 /// * Write the data first */
+                bNewState = false;
                 enumPacketError error = svPacket.WriteDigitalOutputs8(bySlaveAddr, 2, 255, byOut);
                 if( error != enumPacketError.PacketNoError)
                 {
                     Console.WriteLine(string.Format( "Communications Error.  Unable to update Output Status."));
-                    bNewState = false;
+                    bNewState = true;
                 }
                 System.Threading.Thread.Sleep(10);
             }
@@ -519,11 +520,13 @@ namespace Gardadex.SerialBus.Controls
         /// <returns></returns>
         public bool UpdateControl(ushort[] regIn, ushort[] regOut, int offset)
         {
+            bUpdate = true;
             for (int i = 0; i < 8; i++)
             {
                 din[i].Checked = ((regIn[offset] >> i) & 0x01) == 0 ? false : true;
                 dout[i].Checked = ((regOut[offset] >> i) & 0x01) == 0 ? false : true;
             }
+            bUpdate = false;
             return true;
         }
 
@@ -544,10 +547,12 @@ namespace Gardadex.SerialBus.Controls
             }
             else if (attrib == 4) /* Digital Outputs */
             {
+                bUpdate = true;
                 for (int i = 0; i < dout.Length; i++)
                 {
                     dout[i].Checked = ((data >> i) & 0x01) == 0 ? false : true;
                 }
+                bUpdate = false;
             }            
             return true;
         }

@@ -77,10 +77,11 @@ namespace Gardadex.SerialBus.Controls
         {
             if (m_bSendCommand)
             {
+                m_bSendCommand = false;
                 if (m_packet.WriteDigitalOutputs8(m_moduleAddress, 2, 15, m_rlyData) != TargetCommunications.enumPacketError.PACKET_ERROR_NONE)
                 {
                     Console.WriteLine("Failed to write module relay outputs");
-                    m_bSendCommand = false;
+                    m_bSendCommand = true;
                 }
 
                 System.Threading.Thread.Sleep(10);
@@ -122,8 +123,10 @@ namespace Gardadex.SerialBus.Controls
         {
             if (attrib == 4)
             {
+                m_bUpdatingControls = true;
                 for (int x = 0; x < m_rlyCb.Length; x++)
                     m_rlyCb[x].Checked = ((data >> x) & 0x1) == 0 ? false : true;
+                m_bUpdatingControls = false;
             }
 
             return true;

@@ -2025,11 +2025,11 @@ namespace Gardadex.SerialBus.Controls
                 if ((error = packet.SetSvOutputs(svOutputs)) != TargetCommunications.enumPacketError.NoError)
                 {
                     Console.WriteLine("SetSvOutputs failed: {0}", StringEnum.GetStringValue(error));
-                    outputsChanged = false;
                 }
                 else
                 {
                     Thread.Sleep(10);
+                    outputsChanged = false;
                 }
             }
 

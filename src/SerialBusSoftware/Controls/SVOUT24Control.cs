@@ -107,10 +107,11 @@ namespace Gardadex.SerialBus.Controls
         {
             if (outputsChanged)
             {
+                outputsChanged = false;
                 if (packet.SetSvOutputs((ushort)(outputs & 0xffff), (byte)((outputs >> 16)& 0xff)) != 0)
                 {
                     Console.WriteLine("Error in SetUnivOutputs");
-                    outputsChanged = false;
+                    outputsChanged = true;
                 }
                 System.Threading.Thread.Sleep(100);
             }

@@ -114,10 +114,11 @@ namespace Gardadex.SerialBus.Controls
 
 			if(this.outputsUpdated)
 			{
+				outputsUpdated = false;
 				if(spacket.WriteDigitalOutputs8(this.address, (byte)2, (byte)0xFF, this.dioOutputs) != TargetCommunications.enumPacketError.ePacketErrorNone)
 				{
 					System.Console.WriteLine("Unable to write Outputs");
-					outputsUpdated = false;
+					outputsUpdated = true;
 				}
 				System.Threading.Thread.Sleep(10);
 			}
@@ -171,12 +172,14 @@ namespace Gardadex.SerialBus.Controls
 
 		public bool UpdateControl(UInt16 [] regIn, UInt16 [] regOut, int offset)
 		{
+			this.disableOutputs = true;
 			for(int location = 0; location < 8; location++)
 			{
                 checkboxesInputs[location].Checked = ((regIn[offset] >> location) & 0x01) != 0 ? true : false;
                 checkboxesLatchedEdge[location].Checked = ((regIn[offset] >> (location + 8)) & 0x01) != 0 ? true : false;
 				checkboxesLatchedQuad[location].Checked = ((regOut[offset] >> location) & 0x01) != 0 ? true : false;
 			}
+			this.disableOutputs = false;
 			return true;
 		}
 
@@ -191,8 +194,10 @@ namespace Gardadex.SerialBus.Controls
             }
             else if (attrib == 4)
 			{
+				this.disableOutputs = true;
 				for(int i=0; i < this.checkboxesLatchedQuad.Length; i++)
 					this.checkboxesLatchedQuad[i].Checked = ((data >> i) & 0x01) != 0 ? true : false ;
+				this.disableOutputs = false;
 			}
 
 			return true;

@@ -111,10 +111,11 @@ namespace Gardadex.SerialBus.Controls
             
             if (m_updated)
             {
+                m_updated = false;
                 if (m_communication.WriteDigitalOutputs24(m_moduleID, (byte)enumDigitalOutputRegisters.Regular, m_outputs) != Divelbiss.Communications.TargetCommunications.enumPacketError.Success)
                 {
                     Console.WriteLine(Localization.Console_UC_FailedToSendOutputs);
-                    m_updated = false;
+                    m_updated = true;
                 }
 
                 Thread.Sleep(10);
@@ -166,6 +167,8 @@ namespace Gardadex.SerialBus.Controls
         /// </returns>
         public bool UpdateControl(UInt16[] regIn, UInt16[] regOut, int offset)
         {
+            m_refreshFormControls = true;
+
             for (int i = 0; i < 16; i++)
             {
                 if (i < 12)
@@ -180,6 +183,8 @@ namespace Gardadex.SerialBus.Controls
             {
                 m_switches[i + 16].Checked = !((regOut[offset + 1] >> i & 0x01) == 0x00);
             }
+
+            m_refreshFormControls = false;
 
             return true;
         }
@@ -208,10 +213,14 @@ namespace Gardadex.SerialBus.Controls
             }
             else if (attrib == 4)
             {
+                m_refreshFormControls = true;
+
                 for (int i = 0; i < m_switches.Length; i++)
                 {
                     m_switches[i].Checked = !((data >> i & 0x01) == 0x00);
                 }
+
+                m_refreshFormControls = false;
             }
 
             return true;
