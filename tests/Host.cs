@@ -42,6 +42,15 @@ static class Host
         Application.DoEvents();
     }
 
+    /// <summary>Polls once with the target lost, so that a toggled output's write fails, then once with it back.</summary>
+    public static void PollLostThenBack(SvControl control, SvPacket target)
+    {
+        target.Connected = false;
+        control.UpdateControl();
+        target.Connected = true;
+        control.UpdateControl();
+    }
+
     /// <summary>Checks or unchecks a box as a click does.</summary>
     public static void Check(this Control parent, string boxName, bool check = true)
     {

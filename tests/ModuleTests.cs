@@ -19,15 +19,6 @@ public class ModuleTests
 
     static bool[] Bits(uint value, int count) => Enumerable.Range(0, count).Select(i => (value >> i & 1) != 0).ToArray();
 
-    /// <summary>Polls once with the target lost, so that a toggled output's write fails, then once with it back.</summary>
-    void PollLostThenBack(SvControl control)
-    {
-        target.Connected = false;
-        control.UpdateControl();
-        target.Connected = true;
-        control.UpdateControl();
-    }
-
     static stDefaultIoState Defaults()
     {
         var state = new stDefaultIoState();
@@ -76,7 +67,7 @@ public class ModuleTests
         Assert.Equal(Bits(0x02, 8), Checked(control, "DOUT{0}CheckBox", 8));
 
         control.Check("DOUT3CheckBox");
-        PollLostThenBack(control);
+        Host.PollLostThenBack(control, target);
         Assert.Equal(0x06u, target.Outputs[(0xA0, 2)]);
         target.Outputs[(0xA0, 2)] = 0x02;
         control.UpdateControl();
@@ -121,7 +112,7 @@ public class ModuleTests
         Assert.Equal(Bits(0x04, 8), Checked(control, "checkBoxQuad8{0}", 8));
 
         control.Check("checkBoxQuad81");
-        PollLostThenBack(control);
+        Host.PollLostThenBack(control, target);
         Assert.Equal(0x05u, target.Outputs[(0xB0, 2)]);
         Assert.Equal(Bits(0x05, 8), Checked(control, "checkBoxQuad8{0}", 8));
         target.Outputs[(0xB0, 2)] = 0x04;
@@ -154,7 +145,7 @@ public class ModuleTests
         control.UpdateControl();
         Assert.Equal(Bits(0x01, 4), Checked(control, "cbRly{0}", 4));
         control.Check("cbRly3");
-        PollLostThenBack(control);
+        Host.PollLostThenBack(control, target);
         Assert.Equal(0xF5u, target.Outputs[(0xE2, 2)]);
         target.Outputs[(0xE2, 2)] = 0xF1;
         control.UpdateControl();
@@ -184,7 +175,7 @@ public class ModuleTests
         Assert.Equal(Bits(0x801, 12), Checked(control, "m_reader{0}", 12));
         Assert.Equal(Bits(0x800000, 24), Checked(control, "m_switch{0}", 24));
         control.Check("m_switch1");
-        PollLostThenBack(control);
+        Host.PollLostThenBack(control, target);
         Assert.Equal(0x800001u, target.Outputs[(0xC0, 2)]);
         target.Outputs[(0xC0, 2)] = 0x800000;
         control.UpdateControl();
@@ -216,7 +207,7 @@ public class ModuleTests
         control.UpdateControl();
         Assert.Equal("2000", control.Find<TextBox>("outputTextBox2").Text);
         control.Find<TextBox>("outputTextBox1").Type("3000");
-        PollLostThenBack(control);
+        Host.PollLostThenBack(control, target);
         Assert.Equal(3000u, target.Outputs[(0x28, 0)]);
         Assert.Equal(2000u, target.Outputs[(0x28, 1)]);
         target.Outputs[(0x28, 0)] = 1000;
@@ -262,7 +253,7 @@ public class ModuleTests
         Assert.Equal(Bits(0x1, 24), Checked(control, "OC{0:00}", 24));
         Assert.Equal(Bits(0x2, 24), Checked(control, "Ch{0:00}", 24));
         control.Check("OC20");
-        PollLostThenBack(control);
+        Host.PollLostThenBack(control, target);
         Assert.Equal(0x080001u, target.SvOutputs);
         target.SvOutputs = 0x000001;
         control.UpdateControl();

@@ -25,10 +25,7 @@ public class TargetSetupTests
         Assert.True(control.Find<CheckBox>("checkBoxSvDefault2").Checked);
 
         control.Check("checkBoxSv2");
-        target.Connected = false;
-        control.UpdateControl();
-        target.Connected = true;
-        control.UpdateControl();
+        Host.PollLostThenBack(control, target);
         Assert.Equal(0x7u, target.SvOutputs);
         target.SvOutputs = 0x5;
         control.UpdateControl();
