@@ -48,7 +48,7 @@ namespace Gardadex.SerialBus.Controls
 		{
 			bool result;									//Function result
 			ushort data = 0;								//Data returned
-			result = (packet.ReadDigitalInputs16(address, 0, out data) == TargetCommunications.enumPacketError.ERR_NONE) ? true : false;
+			result = (packet.ReadDigitalInputs16(address, 0, out data) == TargetCommunications.enumPacketError.NoError) ? true : false;
 			if (result)
 			{
 				//Set the control status

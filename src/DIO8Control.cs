@@ -115,7 +115,7 @@ namespace Gardadex.SerialBus.Controls
 			if(this.outputsUpdated)
 			{
 				outputsUpdated = false;
-				if(spacket.WriteDigitalOutputs8(this.address, (byte)2, (byte)0xFF, this.dioOutputs) != TargetCommunications.enumPacketError.ePacketErrorNone)
+				if(spacket.WriteDigitalOutputs8(this.address, (byte)2, (byte)0xFF, this.dioOutputs) != TargetCommunications.enumPacketError.NoError)
 				{
 					System.Console.WriteLine("Unable to write Outputs");
 					outputsUpdated = true;
@@ -124,7 +124,7 @@ namespace Gardadex.SerialBus.Controls
 			}
 
 			#region Command Input Checkbox
-				if(spacket.ReadDigitalInputs8(this.address, start, out input) == TargetCommunications.enumPacketError.ePacketErrorNone)
+				if(spacket.ReadDigitalInputs8(this.address, start, out input) == TargetCommunications.enumPacketError.NoError)
 				{
 					for(int location = 0; location < 8; location++)
 					{
@@ -137,7 +137,7 @@ namespace Gardadex.SerialBus.Controls
 			#endregion
 			
 			#region Latched Edge Capture
-				if(spacket.ReadDigitalInputs8(this.address, (byte)4, out temp) == TargetCommunications.enumPacketError.ePacketErrorNone)
+				if(spacket.ReadDigitalInputs8(this.address, (byte)4, out temp) == TargetCommunications.enumPacketError.NoError)
 				{
 					if(firmwareVersion < SupportedVersions.ver2_1_0_0)
 						temp = (byte)~temp;
@@ -153,7 +153,7 @@ namespace Gardadex.SerialBus.Controls
 			#endregion
 
 			#region Command Output Checkbox
-				if(spacket.ReadDigitalOutputs8(this.address, (byte)2, out output) == TargetCommunications.enumPacketError.ePacketErrorNone)
+				if(spacket.ReadDigitalOutputs8(this.address, (byte)2, out output) == TargetCommunications.enumPacketError.NoError)
 				{
 					this.disableOutputs = true;
 

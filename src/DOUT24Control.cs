@@ -112,7 +112,7 @@ namespace Gardadex.SerialBus.Controls
             if (m_updated)
             {
                 m_updated = false;
-                if (m_communication.WriteDigitalOutputs24(m_moduleID, (byte)enumDigitalOutputRegisters.Regular, m_outputs) != Divelbiss.Communications.TargetCommunications.enumPacketError.Success)
+                if (m_communication.WriteDigitalOutputs24(m_moduleID, (byte)enumDigitalOutputRegisters.Regular, m_outputs) != Divelbiss.Communications.TargetCommunications.enumPacketError.NoError)
                 {
                     Console.WriteLine(Localization.Console_UC_FailedToSendOutputs);
                     m_updated = true;
@@ -122,7 +122,7 @@ namespace Gardadex.SerialBus.Controls
             }               
 
 
-            if (m_communication.ReadDigitalInputs16(m_moduleID, (byte)enumDigitalInputRegisters.DigitalInputs, out inputs ) == Divelbiss.Communications.TargetCommunications.enumPacketError.Success)
+            if (m_communication.ReadDigitalInputs16(m_moduleID, (byte)enumDigitalInputRegisters.DigitalInputs, out inputs ) == Divelbiss.Communications.TargetCommunications.enumPacketError.NoError)
             {
                 for (int i = 0; i < 12; i++)
                 {
@@ -131,7 +131,7 @@ namespace Gardadex.SerialBus.Controls
                 }
             }
 
-            if (m_communication.ReadDigitalOutputs24(m_moduleID, (byte)enumDigitalOutputRegisters.Regular, out outputs ) == Divelbiss.Communications.TargetCommunications.enumPacketError.Success)
+            if (m_communication.ReadDigitalOutputs24(m_moduleID, (byte)enumDigitalOutputRegisters.Regular, out outputs ) == Divelbiss.Communications.TargetCommunications.enumPacketError.NoError)
             {
                 m_refreshFormControls = true;
 

@@ -470,7 +470,7 @@ namespace Gardadex.SerialBus.Controls
                 /// * Write the data first */
                 bNewState = false;
                 enumPacketError error = svPacket.WriteDigitalOutputs8(bySlaveAddr, 2, 255, byOut);
-                if( error != enumPacketError.PacketNoError)
+                if( error != enumPacketError.NoError)
                 {
                     Console.WriteLine(string.Format( "Communications Error.  Unable to update Output Status."));
                     bNewState = true;
@@ -479,7 +479,7 @@ namespace Gardadex.SerialBus.Controls
             }
             
             enumPacketError packetError = svPacket.ReadDigitalInputs8(bySlaveAddr, 4, out input);
-            if (packetError == enumPacketError.PacketNoError)
+            if (packetError == enumPacketError.NoError)
             {
                 if (Firmware < SupportedVersions.ver2_1_0_0)
                 {
@@ -494,7 +494,7 @@ namespace Gardadex.SerialBus.Controls
                 }
             }
             packetError = svPacket.ReadDigitalOutputs8(bySlaveAddr, 2, out input);
-            if (packetError == enumPacketError.PacketNoError)
+            if (packetError == enumPacketError.NoError)
             {
                 bUpdate = true;
                 for (int i = 0; i < 8; i++)

@@ -372,7 +372,7 @@ namespace Gardadex.SerialBus.Controls
 		/// <returns>True if successful</returns>
 		public override bool UpdateControl()
 		{
-			if (packet.GetDeviceNetInfo(ref info) == TargetCommunications.enumPacketError.ERR_NONE)
+			if (packet.GetDeviceNetInfo(ref info) == TargetCommunications.enumPacketError.NoError)
 			{
 				//Set the known information
 				txtMacId.Text = info.macId.ToString();
@@ -474,7 +474,7 @@ namespace Gardadex.SerialBus.Controls
 				dept.deviceNetSettings = enumDeviceNetSettings.DND_NORMAL;
 			else
 				dept.deviceNetSettings = enumDeviceNetSettings.DND_CLEAR;
-			if (packet.SetDeviceNetSettings(dept) != TargetCommunications.enumPacketError.ERR_NONE)
+			if (packet.SetDeviceNetSettings(dept) != TargetCommunications.enumPacketError.NoError)
 			{
 				MessageBox.Show("Unable to set DeviceNet Settings!");
 				return;

@@ -47,7 +47,7 @@ namespace Gardadex.SerialBus.Controls
             stFactorySettings Settings = new stFactorySettings();
 
             enumPacketError error = svPacket.GetFactorySettings(ref Settings);
-            if (error == enumPacketError.PacketNoError)
+            if (error == enumPacketError.NoError)
             {
                 enumSupportedProtocols Protocols = (enumSupportedProtocols)(int)Settings.supportedProtocols;
                 if ((Protocols & enumSupportedProtocols.eSP_EthernetIp) == enumSupportedProtocols.eSP_EthernetIp)
@@ -101,7 +101,7 @@ namespace Gardadex.SerialBus.Controls
                 Settings.supportedProtocols |= (uint)enumSupportedProtocols.eSP_ProfiNetIO;
 
             enumPacketError error = svPacket.SetFactorySettings(Settings);
-            if (error != enumPacketError.PacketNoError)
+            if (error != enumPacketError.NoError)
                 Console.WriteLine("Error setting system settings.");
 
             this.FindForm().DialogResult = DialogResult.OK;

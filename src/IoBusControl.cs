@@ -39,7 +39,7 @@ namespace Gardadex.SerialBus.Controls
                     m_packet.GetDefaultIoState(ref state);
                 }
 
-                if (m_packet.GetModules(ref modules) == TargetCommunications.enumPacketError.SUCCESS)
+                if (m_packet.GetModules(ref modules) == TargetCommunications.enumPacketError.NoError)
                 {
                     m_initialized = true;
 
@@ -86,10 +86,10 @@ namespace Gardadex.SerialBus.Controls
                     ctrl.GetDefaultState(ref state);
                 }
 
-                if (m_packet.SetDefaultIoState2(state) == TargetCommunications.enumPacketError.SUCCESS)
+                if (m_packet.SetDefaultIoState2(state) == TargetCommunications.enumPacketError.NoError)
                 {
                     m_updateState = false;
-                    if (m_packet.GetDefaultIoState(ref state) == TargetCommunications.enumPacketError.SUCCESS)
+                    if (m_packet.GetDefaultIoState(ref state) == TargetCommunications.enumPacketError.NoError)
                     {
                         for (int i = 0; i < m_flowLayoutPanel.Controls.Count; i++)
                         {

@@ -34,7 +34,7 @@ namespace Gardadex.SerialBus.Controls
             if (m_initialized == false)
             {
                 TargetCommunications.enumPacketError error = m_packet.GetModbusSettings(ref m_modbusSettings);
-                if (error == TargetCommunications.enumPacketError.SUCCESS)
+                if (error == TargetCommunications.enumPacketError.NoError)
                 {
                     m_initialized = true;
 
@@ -89,7 +89,7 @@ namespace Gardadex.SerialBus.Controls
             }
 
             TargetCommunications.enumPacketError error = m_packet.SetModbusSettings(settings);
-            if(error != TargetCommunications.enumPacketError.SUCCESS)
+            if(error != TargetCommunications.enumPacketError.NoError)
             {
                 MessageBox.Show(Local.Strings.set_modbus_address_error);
                 return;

@@ -119,17 +119,17 @@ namespace Gardadex.SerialBus.Controls
 			packet_ = packet;
 			#endregion
 			#region get static network configuration settings
-			if (packet.GetComSettings(ref comSettings_) != TargetCommunications.enumPacketError.Err)
+			if (packet.GetComSettings(ref comSettings_) != TargetCommunications.enumPacketError.NoError)
 			{
 				System.Windows.Forms.MessageBox.Show("Failed to get communications settings.");
 				return;
 			}
-			if (packet.GetModules(ref modules_) != TargetCommunications.enumPacketError.Err)
+			if (packet.GetModules(ref modules_) != TargetCommunications.enumPacketError.NoError)
 			{
 				System.Windows.Forms.MessageBox.Show("Failed to get module types.");
 				return;
 			}
-			if (packet.GetIoSettings(ref ioSettings_) != TargetCommunications.enumPacketError.Err)
+			if (packet.GetIoSettings(ref ioSettings_) != TargetCommunications.enumPacketError.NoError)
 			{
 				System.Windows.Forms.MessageBox.Show("Failed to get I/O settings.");
 				return;
@@ -139,7 +139,7 @@ namespace Gardadex.SerialBus.Controls
 			if (comSettings_.selectedProtocol == (uint)enumProtocolType.DeviceNet)
 			{
                 if (packet.GetDeviceNetInfo(ref deviceNetSerialInfo_) !=
-					TargetCommunications.enumPacketError.Err)
+					TargetCommunications.enumPacketError.NoError)
 				{
 					System.Windows.Forms.MessageBox.Show(
 						"Failed to get Device Net settings.");
@@ -157,7 +157,7 @@ namespace Gardadex.SerialBus.Controls
 				comSettings_.selectedProtocol == (uint)enumProtocolType.ModbusFloat)
 			{
 				if (packet.GetModbusSettings(ref modbusSettings_) !=
-					TargetCommunications.enumPacketError.Err)
+					TargetCommunications.enumPacketError.NoError)
 				{
 					System.Windows.Forms.MessageBox.Show(
 						"Failed to get Modbus settings.");

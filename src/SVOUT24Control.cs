@@ -2,6 +2,7 @@ using System;
 using System.Windows.Forms;
 using System.Collections.Generic;
 using Gardadex.SerialBus.Communications;
+using Divelbiss.Communications;
 
 namespace Gardadex.SerialBus.Controls
 {
@@ -108,7 +109,7 @@ namespace Gardadex.SerialBus.Controls
             if (outputsChanged)
             {
                 outputsChanged = false;
-                if (packet.SetSvOutputs((ushort)(outputs & 0xffff), (byte)((outputs >> 16)& 0xff)) != 0)
+                if (packet.SetSvOutputs((ushort)(outputs & 0xffff), (byte)((outputs >> 16)& 0xff)) != TargetCommunications.enumPacketError.NoError)
                 {
                     Console.WriteLine("Error in SetUnivOutputs");
                     outputsChanged = true;
@@ -118,7 +119,7 @@ namespace Gardadex.SerialBus.Controls
 
                 uint _outputs;
                 uint _inputs;
-                if (packet.GetSvStatus(out _outputs, out _inputs) == 0)
+                if (packet.GetSvStatus(out _outputs, out _inputs) == TargetCommunications.enumPacketError.NoError)
                 {
                     updating = true;
 

@@ -46,7 +46,7 @@ namespace Gardadex.SerialBus.Controls
 
             TargetCommunications.enumPacketError err = m_packet.GetComSettings(ref settings);
 
-            if (TargetCommunications.enumPacketError.PACKET_ERROR_NONE == err)
+            if (TargetCommunications.enumPacketError.NoError == err)
             {
                 m_cbBaud.SelectedIndex = m_cbBaud.FindString(settings.baud.ToString());
                 m_cbParity.SelectedIndex = (int)settings.parity;
@@ -73,7 +73,7 @@ namespace Gardadex.SerialBus.Controls
 
             TargetCommunications.enumPacketError err = m_packet.GetComSettings(ref settings);
 
-            if (TargetCommunications.enumPacketError.PACKET_ERROR_NONE == err)
+            if (TargetCommunications.enumPacketError.NoError == err)
             {
                 settings.baud = UInt32.Parse(m_cbBaud.Text);
                 settings.com2Mode = (uint)m_cbMode.SelectedIndex;
@@ -83,7 +83,7 @@ namespace Gardadex.SerialBus.Controls
 
                 err = m_packet.SetComSettings(settings);
 
-                if (TargetCommunications.enumPacketError.PACKET_ERROR_NONE != err)
+                if (TargetCommunications.enumPacketError.NoError != err)
                 {
                     MessageBox.Show(this, "Failed to commit com settings to device, try again", "Serial Configuration", MessageBoxButtons.OK, MessageBoxIcon.Error);
                 }

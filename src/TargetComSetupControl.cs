@@ -219,7 +219,7 @@ namespace Gardadex.SerialBus.Controls
 
                 //Get the "Factory Settings"
                 err = targetPacket.GetFactorySettings(ref factorySettings);
-                if( err == TargetCommunications.enumPacketError.None )
+                if( err == TargetCommunications.enumPacketError.NoError )
                 {
                     //Populate Protocol combo box with available protocols
                     enumSupportedProtocols supportedProtocols;
@@ -252,7 +252,7 @@ namespace Gardadex.SerialBus.Controls
 
                 //Get the "Com Settings"
                 err = targetPacket.GetComSettings(ref comSettings);
-                if (err == TargetCommunications.enumPacketError.None)
+                if (err == TargetCommunications.enumPacketError.NoError)
                 {
                     bComboFillInProgress = true;
 
@@ -295,7 +295,7 @@ namespace Gardadex.SerialBus.Controls
                     UInt32 timeout = 0;
 
                     err = targetPacket.GetCommsTimeout(ref timeout);
-                    if(err == TargetCommunications.enumPacketError.None)
+                    if(err == TargetCommunications.enumPacketError.NoError)
                     {
                         txtCommsTO.Text = timeout.ToString();
                         btnSetCommsTO.Enabled = false;
@@ -311,7 +311,7 @@ namespace Gardadex.SerialBus.Controls
                 TargetCommunications.enumPacketError err;
 
                 err = targetPacket.Ping();
-                if (err != TargetCommunications.enumPacketError.None)
+                if (err != TargetCommunications.enumPacketError.NoError)
                     return false;
 
                 if(targetVersion > SupportedVersions.ver2_1_0_0 && uctlDevInfo.Visible)
@@ -363,7 +363,7 @@ namespace Gardadex.SerialBus.Controls
             TargetCommunications.enumPacketError err;
 
             err = targetPacket.GetComSettings(ref comSettings);
-            if (err == TargetCommunications.enumPacketError.None)
+            if (err == TargetCommunications.enumPacketError.NoError)
             {
                 enumSupportedProtocols selectedProtocol;
 
@@ -371,7 +371,7 @@ namespace Gardadex.SerialBus.Controls
                 comSettings.selectedProtocol = (UInt32)selectedProtocol;
 
                 err = targetPacket.SetComSettings(comSettings);
-                if (err != TargetCommunications.enumPacketError.None)
+                if (err != TargetCommunications.enumPacketError.NoError)
                 {
                     MessageBox.Show(this, "Failed to set selected protocol. Try again", "Write Communications Settings", MessageBoxButtons.OK, MessageBoxIcon.Error);
                     return;
@@ -430,7 +430,7 @@ namespace Gardadex.SerialBus.Controls
             }
 
             err = targetPacket.SetCommsTimeout(Timeout);
-            if(err != TargetCommunications.enumPacketError.None)
+            if(err != TargetCommunications.enumPacketError.NoError)
             {
                 MessageBox.Show(this, "Device did not save comms timeout value. Please try again.", "Write Communications Timeout", MessageBoxButtons.OK, MessageBoxIcon.Error);
                 return;

@@ -262,12 +262,12 @@ namespace Gardadex.SerialBus.Controls
             {
                 this.bRetrieved = true;
                 // retrieve static information from the target
-                if ((packetError = ((DivelbissCommonRequestPacket)this.packet).GetTargetVersion(out b, out bytes, out sError)) == enumPacketError.noError)
+                if ((packetError = ((DivelbissCommonRequestPacket)this.packet).GetTargetVersion(out b, out bytes, out sError)) == enumPacketError.NoError)
                 {
                     this.textBoxPartNumber.Text = string.Format("{0}.{1:D2}.{2:D2}.{3:D2}", b[0], b[1], b[2], b[3]);
                     this.textBoxFirmwareRevision.Text = string.Format("{0}.{1:D2}.{2:D2}.{3:D2}", bytes[0], bytes[1], bytes[2], bytes[3]);
                 }
-                if ((packetError = ((DivelbissCommonRequestPacket)this.packet).GetSerialNumber(out uSerialNumber)) == enumPacketError.noError)
+                if ((packetError = ((DivelbissCommonRequestPacket)this.packet).GetSerialNumber(out uSerialNumber)) == enumPacketError.NoError)
                 {
                     if (uSerialNumber == 0xffffffff)
                     {
@@ -280,7 +280,7 @@ namespace Gardadex.SerialBus.Controls
                 }
                 if (firmwareVersion >= SupportedVersions.ver2_2_0_2)
                 {
-                    if ((packetError = this.packet.GetModuleSerialNumber(ref uSerialNumber)) == enumPacketError.noError)
+                    if ((packetError = this.packet.GetModuleSerialNumber(ref uSerialNumber)) == enumPacketError.NoError)
                     {
                         if (uSerialNumber != 0xffffffff)
                         {
@@ -310,7 +310,7 @@ namespace Gardadex.SerialBus.Controls
                 // if we've already talked to the embedded device, ping it
                 // to make sure it's still there.
                 packetError = this.packet.Ping();
-                if (packetError != enumPacketError.noError)
+                if (packetError != enumPacketError.NoError)
                 {
                     return false;
                 }
@@ -331,13 +331,13 @@ namespace Gardadex.SerialBus.Controls
                 dlg.FileName = "EEpromSettings";
                 if (dlg.ShowDialog() == DialogResult.OK)
                 {
-                    if (this.packet.GetIoSettings(ref ioSettings) != enumPacketError.noError ||
-                        this.packet.GetDefaultIoState(ref ioDefault) != enumPacketError.noError ||
-                        this.packet.GetCommsTimeout(ref ioDefault.commsTimeout) != enumPacketError.noError ||
-                        this.packet.GetComSettings(ref comSettings) != enumPacketError.noError ||
+                    if (this.packet.GetIoSettings(ref ioSettings) != enumPacketError.NoError ||
+                        this.packet.GetDefaultIoState(ref ioDefault) != enumPacketError.NoError ||
+                        this.packet.GetCommsTimeout(ref ioDefault.commsTimeout) != enumPacketError.NoError ||
+                        this.packet.GetComSettings(ref comSettings) != enumPacketError.NoError ||
                         !this.packet.TargetOptions(ref ethernetSettings, ref packetError) ||
-                        this.packet.GetModbusSettings(ref modbusSettings) != enumPacketError.noError ||
-                        this.packet.GetDeviceNetInfo(ref deviceNetInfo) != enumPacketError.noError)
+                        this.packet.GetModbusSettings(ref modbusSettings) != enumPacketError.NoError ||
+                        this.packet.GetDeviceNetInfo(ref deviceNetInfo) != enumPacketError.NoError)
                     {
                         MessageBox.Show("Cannot Retrieve Setting from Device");
                         return true;
@@ -414,15 +414,15 @@ namespace Gardadex.SerialBus.Controls
 
 
                             // write out the comm settings
-                            if (this.packet.SetIoSettings(tempIoSettings) != enumPacketError.noError ||
-                                this.packet.SetDefaultIoState_Sv(tempIoDefault.sv) != enumPacketError.noError ||
-                                this.packet.SetDefaultIoState2(tempIoDefault) != enumPacketError.noError ||
-                                this.packet.SetCommsTimeout(tempIoDefault.commsTimeout) != enumPacketError.noError ||
-                                this.packet.SetComSettings(tempComSettings) != enumPacketError.noError ||
-                                this.packet.TargetOptions(tempEthernetSettings) != enumPacketError.noError ||
-                                this.packet.SetModbusSettings(tempModbusSettings) != enumPacketError.noError ||
-                                this.packet.SetDeviceNetSettings(tempDeviceNetInfo) != enumPacketError.noError ||
-                                this.packet.WriteSettingsToEEProm() != enumPacketError.noError
+                            if (this.packet.SetIoSettings(tempIoSettings) != enumPacketError.NoError ||
+                                this.packet.SetDefaultIoState_Sv(tempIoDefault.sv) != enumPacketError.NoError ||
+                                this.packet.SetDefaultIoState2(tempIoDefault) != enumPacketError.NoError ||
+                                this.packet.SetCommsTimeout(tempIoDefault.commsTimeout) != enumPacketError.NoError ||
+                                this.packet.SetComSettings(tempComSettings) != enumPacketError.NoError ||
+                                this.packet.TargetOptions(tempEthernetSettings) != enumPacketError.NoError ||
+                                this.packet.SetModbusSettings(tempModbusSettings) != enumPacketError.NoError ||
+                                this.packet.SetDeviceNetSettings(tempDeviceNetInfo) != enumPacketError.NoError ||
+                                this.packet.WriteSettingsToEEProm() != enumPacketError.NoError
                                 )
                             {
                                 MessageBox.Show("Cannot write settings to EEProm!");
@@ -448,7 +448,7 @@ namespace Gardadex.SerialBus.Controls
         private void buttonResetEEProm_Click(object sender, EventArgs e)
         {
             enumPacketError packetError = this.packet.WriteSettingsToEEProm();
-            if (packetError == enumPacketError.noError)
+            if (packetError == enumPacketError.NoError)
             {
                 MessageBox.Show("Target EEprom successfully reset to factory defaults! You must perform an AC power cycle for changes to take effect.");
                 return;
@@ -483,7 +483,7 @@ namespace Gardadex.SerialBus.Controls
                 MessageBox.Show("Please enter a valid serial number");
                 return;
             }
-            if (this.packet.SetModuleSerialNumber(uModuleSerialNumber) != enumPacketError.noError)
+            if (this.packet.SetModuleSerialNumber(uModuleSerialNumber) != enumPacketError.NoError)
             {
                 MessageBox.Show("Failed to set module serial number");
                 return;

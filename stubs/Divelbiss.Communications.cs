@@ -14,15 +14,6 @@ namespace Divelbiss.Communications
         public enum enumPacketError
         {
             NoError = 0,
-            None = NoError,
-            PacketNoError = NoError,
-            PACKET_ERROR_NONE = NoError,
-            ePacketErrorNone = NoError,
-            noError = NoError,
-            SUCCESS = NoError,
-            Success = NoError,
-            ERR_NONE = NoError,
-            Err = NoError,
             [StringValue("No response from target")] NoResponse,
             [StringValue("Request not supported by target")] NotSupported,
         }
