@@ -42,29 +42,29 @@ namespace Gardadex.SerialBus.Controls
       this.inputTextBox1 = new TextBox();
       this.SuspendLayout();
       this.addressTextBox.Location = new System.Drawing.Point(8, 18);
-      this.addressTextBox.Name = SerialBusStringTable.m(-1235796984);
+      this.addressTextBox.Name = SerialBusStringTable.GetString(-1235796984);
       this.addressTextBox.Size = new System.Drawing.Size(32, 20);
       this.addressTextBox.TabIndex = 12;
       this.moduleLabel.AutoSize = true;
       this.moduleLabel.Location = new System.Drawing.Point(46, 21);
-      this.moduleLabel.Name = SerialBusStringTable.m(-1235805428);
+      this.moduleLabel.Name = SerialBusStringTable.GetString(-1235805428);
       this.moduleLabel.Size = new System.Drawing.Size(35, 13);
       this.moduleLabel.TabIndex = 11;
-      this.moduleLabel.Text = SerialBusStringTable.m(-1235796958);
+      this.moduleLabel.Text = SerialBusStringTable.GetString(-1235796958);
       this.inputTextBox2.Location = new System.Drawing.Point(8, 104);
       this.inputTextBox2.MaxLength = 5;
-      this.inputTextBox2.Name = SerialBusStringTable.m(-1235796945);
+      this.inputTextBox2.Name = SerialBusStringTable.GetString(-1235796945);
       this.inputTextBox2.Size = new System.Drawing.Size(100, 20);
       this.inputTextBox2.TabIndex = 10;
       this.inputsLabel.AutoSize = true;
       this.inputsLabel.Location = new System.Drawing.Point(14, 52);
-      this.inputsLabel.Name = SerialBusStringTable.m(-1235797431);
+      this.inputsLabel.Name = SerialBusStringTable.GetString(-1235797431);
       this.inputsLabel.Size = new System.Drawing.Size(16, 13);
       this.inputsLabel.TabIndex = 9;
-      this.inputsLabel.Text = SerialBusStringTable.m(-1235804969);
+      this.inputsLabel.Text = SerialBusStringTable.GetString(-1235804969);
       this.inputTextBox1.Location = new System.Drawing.Point(8, 78);
       this.inputTextBox1.MaxLength = 5;
-      this.inputTextBox1.Name = SerialBusStringTable.m(-1235796899);
+      this.inputTextBox1.Name = SerialBusStringTable.GetString(-1235796899);
       this.inputTextBox1.Size = new System.Drawing.Size(100, 20);
       this.inputTextBox1.TabIndex = 8;
       this.AutoScaleDimensions = new System.Drawing.SizeF(6f, 13f);
@@ -75,7 +75,7 @@ namespace Gardadex.SerialBus.Controls
       this.Controls.Add((Control) this.inputTextBox2);
       this.Controls.Add((Control) this.inputsLabel);
       this.Controls.Add((Control) this.inputTextBox1);
-      this.Name = SerialBusStringTable.m(-1235796877);
+      this.Name = SerialBusStringTable.GetString(-1235796877);
       this.Size = new System.Drawing.Size(116, 215);
       this.ResumeLayout(false);
       this.PerformLayout();
@@ -87,12 +87,12 @@ namespace Gardadex.SerialBus.Controls
         return false;
       byte index = Convert.ToByte(args[0]);
       this.moduleIndex = index;
-      this.addressTextBox.Text = string.Format(SerialBusStringTable.m(-1235805997), (object) index);
+      this.addressTextBox.Text = string.Format(SerialBusStringTable.GetString(-1235805997), (object) index);
       this.packet = packet;
       this.firmwareVersion = firmwareVersion;
       this.inputTextBoxes = new TextBox[2];
       for (int boxIndex = 0; boxIndex < 2; ++boxIndex)
-        this.inputTextBoxes[boxIndex] = (TextBox) this.Controls.Find(string.Format(SerialBusStringTable.m(-1235796895), (object) (boxIndex + 1)), true)[0];
+        this.inputTextBoxes[boxIndex] = (TextBox) this.Controls.Find(string.Format(SerialBusStringTable.GetString(-1235796895), (object) (boxIndex + 1)), true)[0];
       return true;
     }
 

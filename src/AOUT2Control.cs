@@ -55,44 +55,44 @@ namespace Gardadex.SerialBus.Controls
       this.SuspendLayout();
       this.outputTextBox1.Location = new System.Drawing.Point(11, 66);
       this.outputTextBox1.MaxLength = 5;
-      this.outputTextBox1.Name = SerialBusStringTable.m(-1235797414);
+      this.outputTextBox1.Name = SerialBusStringTable.GetString(-1235797414);
       this.outputTextBox1.Size = new System.Drawing.Size(100, 20);
       this.outputTextBox1.TabIndex = 0;
       this.outputsLabel.AutoSize = true;
       this.outputsLabel.Location = new System.Drawing.Point(17, 40);
-      this.outputsLabel.Name = SerialBusStringTable.m(-1235797431);
+      this.outputsLabel.Name = SerialBusStringTable.GetString(-1235797431);
       this.outputsLabel.Size = new System.Drawing.Size(24, 13);
       this.outputsLabel.TabIndex = 1;
-      this.outputsLabel.Text = SerialBusStringTable.m(-1235806168);
+      this.outputsLabel.Text = SerialBusStringTable.GetString(-1235806168);
       this.outputTextBox2.Location = new System.Drawing.Point(11, 92);
       this.outputTextBox2.MaxLength = 5;
-      this.outputTextBox2.Name = SerialBusStringTable.m(-1235797382);
+      this.outputTextBox2.Name = SerialBusStringTable.GetString(-1235797382);
       this.outputTextBox2.Size = new System.Drawing.Size(100, 20);
       this.outputTextBox2.TabIndex = 2;
       this.defaultsLabel.AutoSize = true;
       this.defaultsLabel.Location = new System.Drawing.Point(17, 128);
-      this.defaultsLabel.Name = SerialBusStringTable.m(-1235805216);
+      this.defaultsLabel.Name = SerialBusStringTable.GetString(-1235805216);
       this.defaultsLabel.Size = new System.Drawing.Size(61, 13);
       this.defaultsLabel.TabIndex = 3;
-      this.defaultsLabel.Text = SerialBusStringTable.m(-1235797399);
+      this.defaultsLabel.Text = SerialBusStringTable.GetString(-1235797399);
       this.defaultTextBox1.Location = new System.Drawing.Point(11, 153);
       this.defaultTextBox1.MaxLength = 5;
-      this.defaultTextBox1.Name = SerialBusStringTable.m(-1235797089);
+      this.defaultTextBox1.Name = SerialBusStringTable.GetString(-1235797089);
       this.defaultTextBox1.Size = new System.Drawing.Size(100, 20);
       this.defaultTextBox1.TabIndex = 4;
       this.defaultTextBox2.Location = new System.Drawing.Point(11, 179);
       this.defaultTextBox2.MaxLength = 5;
-      this.defaultTextBox2.Name = SerialBusStringTable.m(-1235797071);
+      this.defaultTextBox2.Name = SerialBusStringTable.GetString(-1235797071);
       this.defaultTextBox2.Size = new System.Drawing.Size(100, 20);
       this.defaultTextBox2.TabIndex = 5;
       this.moduleLabel.AutoSize = true;
       this.moduleLabel.Location = new System.Drawing.Point(49, 9);
-      this.moduleLabel.Name = SerialBusStringTable.m(-1235805428);
+      this.moduleLabel.Name = SerialBusStringTable.GetString(-1235805428);
       this.moduleLabel.Size = new System.Drawing.Size(43, 13);
       this.moduleLabel.TabIndex = 6;
-      this.moduleLabel.Text = SerialBusStringTable.m(-1235797077);
+      this.moduleLabel.Text = SerialBusStringTable.GetString(-1235797077);
       this.addressTextBox.Location = new System.Drawing.Point(11, 6);
-      this.addressTextBox.Name = SerialBusStringTable.m(-1235797035);
+      this.addressTextBox.Name = SerialBusStringTable.GetString(-1235797035);
       this.addressTextBox.Size = new System.Drawing.Size(32, 20);
       this.addressTextBox.TabIndex = 7;
       this.AutoScaleDimensions = new System.Drawing.SizeF(6f, 13f);
@@ -106,7 +106,7 @@ namespace Gardadex.SerialBus.Controls
       this.Controls.Add((Control) this.outputTextBox2);
       this.Controls.Add((Control) this.outputsLabel);
       this.Controls.Add((Control) this.outputTextBox1);
-      this.Name = SerialBusStringTable.m(-1235797044);
+      this.Name = SerialBusStringTable.GetString(-1235797044);
       this.Size = new System.Drawing.Size(124, 215);
       this.ResumeLayout(false);
       this.PerformLayout();
@@ -118,16 +118,16 @@ namespace Gardadex.SerialBus.Controls
         return false;
       byte index = Convert.ToByte(args[0]);
       this.moduleIndex = index;
-      this.addressTextBox.Text = string.Format(SerialBusStringTable.m(-1235805997), (object) index);
+      this.addressTextBox.Text = string.Format(SerialBusStringTable.GetString(-1235805997), (object) index);
       this.packet = packet;
       this.firmwareVersion = firmwareVersion;
       this.outputTextBoxes = new TextBox[2];
       this.defaultTextBoxes = new TextBox[2];
       for (int boxIndex = 0; boxIndex < 2; ++boxIndex)
       {
-        this.outputTextBoxes[boxIndex] = (TextBox) this.Controls.Find(string.Format(SerialBusStringTable.m(-1235797021), (object) (boxIndex + 1)), true)[0];
+        this.outputTextBoxes[boxIndex] = (TextBox) this.Controls.Find(string.Format(SerialBusStringTable.GetString(-1235797021), (object) (boxIndex + 1)), true)[0];
         this.outputTextBoxes[boxIndex].TextChanged += new EventHandler(this.OutputTextBox_TextChanged);
-        this.defaultTextBoxes[boxIndex] = (TextBox) this.Controls.Find(string.Format(SerialBusStringTable.m(-1235797228), (object) (boxIndex + 1)), true)[0];
+        this.defaultTextBoxes[boxIndex] = (TextBox) this.Controls.Find(string.Format(SerialBusStringTable.GetString(-1235797228), (object) (boxIndex + 1)), true)[0];
       }
       this.updating = false;
       this.outputChanged = false;
@@ -149,7 +149,7 @@ namespace Gardadex.SerialBus.Controls
         catch (Exception ex)
         {
           this.outputState &= (uint) ushort.MaxValue << (index - 2) * 16;
-          this.outputTextBoxes[index].Text = SerialBusStringTable.m(-1235797236);
+          this.outputTextBoxes[index].Text = SerialBusStringTable.GetString(-1235797236);
         }
       }
       this.outputChanged = true;
@@ -168,7 +168,7 @@ namespace Gardadex.SerialBus.Controls
           ushort data = (ushort) (((int) this.outputState & (int) mask) >> shift);
           if ((TargetCommunications.enumPacketError) this.packet.WriteAnalogOutputs16(this.moduleIndex, index, data) != TargetCommunications.enumPacketError.NoError)
           {
-            Console.WriteLine(SerialBusStringTable.m(-1235797196));
+            Console.WriteLine(SerialBusStringTable.GetString(-1235797196));
             this.outputChanged = true;
           }
         }

@@ -42,20 +42,20 @@ namespace Gardadex.SerialBus.Controls
       if (this.packet.GetDeviceNetInfo((byte) 14, (byte) 5, type, (byte) 1, out data) != TargetCommunications.enumPacketError.NoError || data == null || data.Length != 1)
         return;
       ListViewItem listViewItem = this.infoListView.Items.Add(name);
-      listViewItem.SubItems.Add(string.Format(SerialBusStringTable.m(-1235805546), (object) data[0].ToString(), (object) StringEnum.GetStringValue((Enum) (DeviceNetDiagForm.ConnectionState) data[0])));
+      listViewItem.SubItems.Add(string.Format(SerialBusStringTable.GetString(-1235805546), (object) data[0].ToString(), (object) StringEnum.GetStringValue((Enum) (DeviceNetDiagForm.ConnectionState) data[0])));
     }
 
     private void RefreshInfo()
     {
       this.infoListView.Items.Clear();
-      this.AddConnectionState(SerialBusStringTable.m(-1235805567), (byte) 1);
-      this.AddConnectionState(SerialBusStringTable.m(-1235805535), (byte) 2);
-      this.AddConnectionState(SerialBusStringTable.m(-1235805497), (byte) 4);
+      this.AddConnectionState(SerialBusStringTable.GetString(-1235805567), (byte) 1);
+      this.AddConnectionState(SerialBusStringTable.GetString(-1235805535), (byte) 2);
+      this.AddConnectionState(SerialBusStringTable.GetString(-1235805497), (byte) 4);
       ushort code = 0;
       string s = (string) null;
       if (this.packet.GetDeviceNetInfo(byte.MaxValue, out code, out s) != TargetCommunications.enumPacketError.NoError || s == null)
         return;
-      this.outputTextBox.Text = string.Format(SerialBusStringTable.m(-1235805461), (object) code, (object) s);
+      this.outputTextBox.Text = string.Format(SerialBusStringTable.GetString(-1235805461), (object) code, (object) s);
     }
 
     private void ReadButton_Click(object sender, EventArgs e)
@@ -71,31 +71,31 @@ namespace Gardadex.SerialBus.Controls
         {
           if (data == null)
           {
-            this.outputTextBox.AppendText(SerialBusStringTable.m(-1235805691));
+            this.outputTextBox.AppendText(SerialBusStringTable.GetString(-1235805691));
             return;
           }
           if (data.Length == 1)
           {
-            this.outputTextBox.AppendText(string.Format(SerialBusStringTable.m(-1235805640), (object) data[0]));
+            this.outputTextBox.AppendText(string.Format(SerialBusStringTable.GetString(-1235805640), (object) data[0]));
             return;
           }
           if (data.Length == 2)
           {
-            this.outputTextBox.AppendText(string.Format(SerialBusStringTable.m(-1235805640), (object) BitConverter.ToUInt16(data, 0)));
+            this.outputTextBox.AppendText(string.Format(SerialBusStringTable.GetString(-1235805640), (object) BitConverter.ToUInt16(data, 0)));
             return;
           }
           if (data.Length == 4)
           {
-            this.outputTextBox.AppendText(string.Format(SerialBusStringTable.m(-1235805640), (object) BitConverter.ToUInt32(data, 0)));
+            this.outputTextBox.AppendText(string.Format(SerialBusStringTable.GetString(-1235805640), (object) BitConverter.ToUInt32(data, 0)));
             return;
           }
-          this.outputTextBox.AppendText(string.Format(SerialBusStringTable.m(-1235805656), (object) data.Length));
+          this.outputTextBox.AppendText(string.Format(SerialBusStringTable.GetString(-1235805656), (object) data.Length));
         }
         else
-          this.outputTextBox.AppendText(string.Format(SerialBusStringTable.m(-1235805629), (object) ((Divelbiss.Communications.DivelbissPacket.DivelbissCommonRequestPacket) this.packet).PacketErrorDescription));
+          this.outputTextBox.AppendText(string.Format(SerialBusStringTable.GetString(-1235805629), (object) ((Divelbiss.Communications.DivelbissPacket.DivelbissCommonRequestPacket) this.packet).PacketErrorDescription));
       }
       else
-        this.outputTextBox.AppendText(SerialBusStringTable.m(-1235805574));
+        this.outputTextBox.AppendText(SerialBusStringTable.GetString(-1235805574));
     }
 
     private void RefreshButton_Click(object sender, EventArgs e)
@@ -134,63 +134,63 @@ namespace Gardadex.SerialBus.Controls
       };
       columns.AddRange(columnHeaderArray);
       this.infoListView.Location = new System.Drawing.Point(12, 41);
-      this.infoListView.Name = SerialBusStringTable.m(-1235805306);
+      this.infoListView.Name = SerialBusStringTable.GetString(-1235805306);
       this.infoListView.Size = new System.Drawing.Size(695, 320);
       this.infoListView.TabIndex = 0;
       this.infoListView.UseCompatibleStateImageBehavior = false;
       this.infoListView.View = View.Details;
-      this.nameColumnHeader.Text = SerialBusStringTable.m(-1235805258);
+      this.nameColumnHeader.Text = SerialBusStringTable.GetString(-1235805258);
       this.nameColumnHeader.Width = 178;
-      this.valueColumnHeader.Text = SerialBusStringTable.m(-1235805251);
+      this.valueColumnHeader.Text = SerialBusStringTable.GetString(-1235805251);
       this.valueColumnHeader.Width = 487;
       this.classLabel.AutoSize = true;
       this.classLabel.Location = new System.Drawing.Point(22, 370);
-      this.classLabel.Name = SerialBusStringTable.m(-1235805272);
+      this.classLabel.Name = SerialBusStringTable.GetString(-1235805272);
       this.classLabel.Size = new System.Drawing.Size(35, 13);
       this.classLabel.TabIndex = 1;
-      this.classLabel.Text = SerialBusStringTable.m(-1235805227);
+      this.classLabel.Text = SerialBusStringTable.GetString(-1235805227);
       this.classTextBox.Location = new System.Drawing.Point(63, 367);
-      this.classTextBox.Name = SerialBusStringTable.m(-1235805242);
+      this.classTextBox.Name = SerialBusStringTable.GetString(-1235805242);
       this.classTextBox.Size = new System.Drawing.Size(100, 20);
       this.classTextBox.TabIndex = 2;
       this.instanceTextBox.Location = new System.Drawing.Point(263, 367);
-      this.instanceTextBox.Name = SerialBusStringTable.m(-1235805199);
+      this.instanceTextBox.Name = SerialBusStringTable.GetString(-1235805199);
       this.instanceTextBox.Size = new System.Drawing.Size(100, 20);
       this.instanceTextBox.TabIndex = 4;
       this.instanceLabel.AutoSize = true;
       this.instanceLabel.Location = new System.Drawing.Point(206, 370);
-      this.instanceLabel.Name = SerialBusStringTable.m(-1235805216);
+      this.instanceLabel.Name = SerialBusStringTable.GetString(-1235805216);
       this.instanceLabel.Size = new System.Drawing.Size(51, 13);
       this.instanceLabel.TabIndex = 3;
-      this.instanceLabel.Text = SerialBusStringTable.m(-1235805203);
+      this.instanceLabel.Text = SerialBusStringTable.GetString(-1235805203);
       this.attributeTextBox.Location = new System.Drawing.Point(461, 367);
-      this.attributeTextBox.Name = SerialBusStringTable.m(-1235805411);
+      this.attributeTextBox.Name = SerialBusStringTable.GetString(-1235805411);
       this.attributeTextBox.Size = new System.Drawing.Size(100, 20);
       this.attributeTextBox.TabIndex = 6;
       this.attributeLabel.AutoSize = true;
       this.attributeLabel.Location = new System.Drawing.Point(406, 370);
-      this.attributeLabel.Name = SerialBusStringTable.m(-1235805428);
+      this.attributeLabel.Name = SerialBusStringTable.GetString(-1235805428);
       this.attributeLabel.Size = new System.Drawing.Size(49, 13);
       this.attributeLabel.TabIndex = 5;
-      this.attributeLabel.Text = SerialBusStringTable.m(-1235805383);
+      this.attributeLabel.Text = SerialBusStringTable.GetString(-1235805383);
       this.readButton.Location = new System.Drawing.Point(632, 367);
-      this.readButton.Name = SerialBusStringTable.m(-1235805394);
+      this.readButton.Name = SerialBusStringTable.GetString(-1235805394);
       this.readButton.Size = new System.Drawing.Size(75, 23);
       this.readButton.TabIndex = 7;
-      this.readButton.Text = SerialBusStringTable.m(-1235805345);
+      this.readButton.Text = SerialBusStringTable.GetString(-1235805345);
       this.readButton.UseVisualStyleBackColor = true;
       this.readButton.Click += new EventHandler(this.ReadButton_Click);
       this.outputTextBox.Location = new System.Drawing.Point(12, 393);
-      this.outputTextBox.Name = SerialBusStringTable.m(-1235805366);
+      this.outputTextBox.Name = SerialBusStringTable.GetString(-1235805366);
       this.outputTextBox.ReadOnly = true;
       this.outputTextBox.Size = new System.Drawing.Size(695, 82);
       this.outputTextBox.TabIndex = 8;
       this.outputTextBox.Text = string.Empty;
       this.refreshButton.Location = new System.Drawing.Point(12, 12);
-      this.refreshButton.Name = SerialBusStringTable.m(-1235805319);
+      this.refreshButton.Name = SerialBusStringTable.GetString(-1235805319);
       this.refreshButton.Size = new System.Drawing.Size(75, 23);
       this.refreshButton.TabIndex = 9;
-      this.refreshButton.Text = SerialBusStringTable.m(-1235805331);
+      this.refreshButton.Text = SerialBusStringTable.GetString(-1235805331);
       this.refreshButton.UseVisualStyleBackColor = true;
       this.refreshButton.Click += new EventHandler(this.RefreshButton_Click);
       this.AutoScaleDimensions = new System.Drawing.SizeF(6f, 13f);
@@ -206,10 +206,10 @@ namespace Gardadex.SerialBus.Controls
       this.Controls.Add((Control) this.classTextBox);
       this.Controls.Add((Control) this.classLabel);
       this.Controls.Add((Control) this.infoListView);
-      this.Name = SerialBusStringTable.m(-1235806049);
+      this.Name = SerialBusStringTable.GetString(-1235806049);
       this.ShowInTaskbar = false;
       this.StartPosition = FormStartPosition.CenterParent;
-      this.Text = SerialBusStringTable.m(-1235806025);
+      this.Text = SerialBusStringTable.GetString(-1235806025);
       this.Load += new EventHandler(this.DeviceNetDiagForm_Load);
       this.ResumeLayout(false);
       this.PerformLayout();
