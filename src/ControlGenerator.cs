@@ -6,40 +6,40 @@ namespace Gardadex.SerialBus.Controls
 {
   public class ControlGenerator
   {
-    public static UserControl GetControl(ControlGenerator.enumControlType type, Version version)
+    public static UserControl GetControl(enumControlType type, Version version)
     {
       switch (type)
       {
-        case ControlGenerator.enumControlType.TargetInfo:
+        case enumControlType.TargetInfo:
           if (version >= SupportedVersions.ver1_0_0_0)
-            return (UserControl) new TargetInfoControl();
+            return new TargetInfoControl();
           break;
-        case ControlGenerator.enumControlType.TargetIo:
+        case enumControlType.TargetIo:
           if (version >= SupportedVersions.ver1_0_0_0)
-            return (UserControl) new TargetIoControl();
+            return new TargetIoControl();
           break;
-        case ControlGenerator.enumControlType.TargetComsSetup:
+        case enumControlType.TargetComsSetup:
           if (version >= SupportedVersions.ver1_0_0_0)
-            return (UserControl) new TargetComSetupControl();
+            return new TargetComSetupControl();
           break;
-        case ControlGenerator.enumControlType.SerialConfig:
+        case enumControlType.SerialConfig:
           if (version >= SupportedVersions.ver1_0_0_0)
-            return (UserControl) new SerialConfigControl();
+            return new SerialConfigControl();
           break;
-        case ControlGenerator.enumControlType.FactorySettings:
+        case enumControlType.FactorySettings:
           if (version >= SupportedVersions.ver1_0_0_0)
-            return (UserControl) new FactorySettingsControl();
+            return new FactorySettingsControl();
           break;
-        case ControlGenerator.enumControlType.IoBus:
+        case enumControlType.IoBus:
           if (version >= SupportedVersions.ver2_0_0_2)
-            return (UserControl) new IoBusControl();
+            return new IoBusControl();
           break;
-        case ControlGenerator.enumControlType.ModbusSettings:
+        case enumControlType.ModbusSettings:
           if (version >= SupportedVersions.ver2_1_0_0)
-            return (UserControl) new ModbusBaseAddressControl();
+            return new ModbusBaseAddressControl();
           break;
       }
-      return (UserControl) null;
+      return null;
     }
 
     public static UserControl GetControl(enumModuleType type, Version version)
@@ -48,40 +48,40 @@ namespace Gardadex.SerialBus.Controls
       {
         case enumModuleType.DIN8:
           if (version >= SupportedVersions.ver2_0_0_2)
-            return (UserControl) new DIN8Control();
+            return new DIN8Control();
           break;
         case enumModuleType.DIN16:
           if (version >= SupportedVersions.ver2_0_0_2)
-            return (UserControl) new DIN16Control();
+            return new DIN16Control();
           break;
         case enumModuleType.DOUT8:
           if (version >= SupportedVersions.ver2_0_0_2)
-            return (UserControl) new DOUT8Control();
+            return new DOUT8Control();
           break;
         case enumModuleType.DIO8:
           if (version >= SupportedVersions.ver2_0_0_2)
-            return (UserControl) new DIO8Control();
+            return new DIO8Control();
           break;
         case enumModuleType.RLY4B:
           if (version >= SupportedVersions.ver2_0_0_2)
-            return (UserControl) new RLY4Control();
+            return new RLY4Control();
           break;
         case enumModuleType.DOUT24B:
           if (version >= SupportedVersions.ver2_2_0_0)
-            return (UserControl) new DOUT24Control();
+            return new DOUT24Control();
           break;
         case enumModuleType.AOUT2:
           if (version >= SupportedVersions.ver2_2_0_0)
-            return (UserControl) new AOUT2Control();
+            return new AOUT2Control();
           break;
         case enumModuleType.AIN2:
           if (version >= SupportedVersions.ver2_2_0_0)
-            return (UserControl) new AIN2Control();
+            return new AIN2Control();
           break;
         case enumModuleType.SVOUT24:
-          return (UserControl) new SVOUT24Control();
+          return new SVOUT24Control();
       }
-      return (UserControl) null;
+      return null;
     }
 
     public enum enumControlType

@@ -38,36 +38,36 @@ namespace Gardadex.SerialBus.Controls
 
     private void AddConnectionState(string name, byte type)
     {
-      byte[] data = (byte[]) null;
-      if (this.packet.GetDeviceNetInfo((byte) 14, (byte) 5, type, (byte) 1, out data) != TargetCommunications.enumPacketError.NoError || data == null || data.Length != 1)
+      byte[] data;
+      if (this.packet.GetDeviceNetInfo(14, 5, type, 1, out data) != TargetCommunications.enumPacketError.NoError || data == null || data.Length != 1)
         return;
       ListViewItem listViewItem = this.infoListView.Items.Add(name);
-      listViewItem.SubItems.Add(string.Format(SerialBusStringTable.GetString(-1235805546), (object) data[0].ToString(), (object) StringEnum.GetStringValue((Enum) (DeviceNetDiagForm.ConnectionState) data[0])));
+      listViewItem.SubItems.Add(string.Format(SerialBusStringTable.GetString(-1235805546), data[0].ToString(), StringEnum.GetStringValue((ConnectionState) data[0])));
     }
 
     private void RefreshInfo()
     {
       this.infoListView.Items.Clear();
-      this.AddConnectionState(SerialBusStringTable.GetString(-1235805567), (byte) 1);
-      this.AddConnectionState(SerialBusStringTable.GetString(-1235805535), (byte) 2);
-      this.AddConnectionState(SerialBusStringTable.GetString(-1235805497), (byte) 4);
-      ushort code = 0;
-      string s = (string) null;
-      if (this.packet.GetDeviceNetInfo(byte.MaxValue, out code, out s) != TargetCommunications.enumPacketError.NoError || s == null)
+      this.AddConnectionState(SerialBusStringTable.GetString(-1235805567), 1);
+      this.AddConnectionState(SerialBusStringTable.GetString(-1235805535), 2);
+      this.AddConnectionState(SerialBusStringTable.GetString(-1235805497), 4);
+      ushort code;
+      string statusText;
+      if (this.packet.GetDeviceNetInfo(byte.MaxValue, out code, out statusText) != TargetCommunications.enumPacketError.NoError || statusText == null)
         return;
-      this.outputTextBox.Text = string.Format(SerialBusStringTable.GetString(-1235805461), (object) code, (object) s);
+      this.outputTextBox.Text = string.Format(SerialBusStringTable.GetString(-1235805461), code, statusText);
     }
 
     private void ReadButton_Click(object sender, EventArgs e)
     {
       this.outputTextBox.Clear();
-      byte result1;
-      byte result2;
-      byte result3;
+      byte classId;
+      byte instanceId;
+      byte attributeId;
       byte[] data;
-      if (byte.TryParse(this.classTextBox.Text, out result1) && byte.TryParse(this.instanceTextBox.Text, out result2) && byte.TryParse(this.attributeTextBox.Text, out result3))
+      if (byte.TryParse(this.classTextBox.Text, out classId) && byte.TryParse(this.instanceTextBox.Text, out instanceId) && byte.TryParse(this.attributeTextBox.Text, out attributeId))
       {
-        if (this.packet.GetDeviceNetInfo((byte) 14, result1, result2, result3, out data) == TargetCommunications.enumPacketError.NoError)
+        if (this.packet.GetDeviceNetInfo(14, classId, instanceId, attributeId, out data) == TargetCommunications.enumPacketError.NoError)
         {
           if (data == null)
           {
@@ -76,23 +76,23 @@ namespace Gardadex.SerialBus.Controls
           }
           if (data.Length == 1)
           {
-            this.outputTextBox.AppendText(string.Format(SerialBusStringTable.GetString(-1235805640), (object) data[0]));
+            this.outputTextBox.AppendText(string.Format(SerialBusStringTable.GetString(-1235805640), data[0]));
             return;
           }
           if (data.Length == 2)
           {
-            this.outputTextBox.AppendText(string.Format(SerialBusStringTable.GetString(-1235805640), (object) BitConverter.ToUInt16(data, 0)));
+            this.outputTextBox.AppendText(string.Format(SerialBusStringTable.GetString(-1235805640), BitConverter.ToUInt16(data, 0)));
             return;
           }
           if (data.Length == 4)
           {
-            this.outputTextBox.AppendText(string.Format(SerialBusStringTable.GetString(-1235805640), (object) BitConverter.ToUInt32(data, 0)));
+            this.outputTextBox.AppendText(string.Format(SerialBusStringTable.GetString(-1235805640), BitConverter.ToUInt32(data, 0)));
             return;
           }
-          this.outputTextBox.AppendText(string.Format(SerialBusStringTable.GetString(-1235805656), (object) data.Length));
+          this.outputTextBox.AppendText(string.Format(SerialBusStringTable.GetString(-1235805656), data.Length));
         }
         else
-          this.outputTextBox.AppendText(string.Format(SerialBusStringTable.GetString(-1235805629), (object) ((Divelbiss.Communications.DivelbissPacket.DivelbissCommonRequestPacket) this.packet).PacketErrorDescription));
+          this.outputTextBox.AppendText(string.Format(SerialBusStringTable.GetString(-1235805629), this.packet.PacketErrorDescription));
       }
       else
         this.outputTextBox.AppendText(SerialBusStringTable.GetString(-1235805574));
@@ -126,13 +126,11 @@ namespace Gardadex.SerialBus.Controls
       this.refreshButton = new Button();
       this.SuspendLayout();
       this.infoListView.Anchor = AnchorStyles.Top | AnchorStyles.Bottom | AnchorStyles.Left | AnchorStyles.Right;
-      ListView.ColumnHeaderCollection columns = this.infoListView.Columns;
-      ColumnHeader[] columnHeaderArray = new ColumnHeader[2]
+      this.infoListView.Columns.AddRange(new ColumnHeader[]
       {
         this.nameColumnHeader,
         this.valueColumnHeader
-      };
-      columns.AddRange(columnHeaderArray);
+      });
       this.infoListView.Location = new System.Drawing.Point(12, 41);
       this.infoListView.Name = SerialBusStringTable.GetString(-1235805306);
       this.infoListView.Size = new System.Drawing.Size(695, 320);
@@ -196,16 +194,16 @@ namespace Gardadex.SerialBus.Controls
       this.AutoScaleDimensions = new System.Drawing.SizeF(6f, 13f);
       this.AutoScaleMode = AutoScaleMode.Font;
       this.ClientSize = new System.Drawing.Size(719, 487);
-      this.Controls.Add((Control) this.refreshButton);
-      this.Controls.Add((Control) this.outputTextBox);
-      this.Controls.Add((Control) this.readButton);
-      this.Controls.Add((Control) this.attributeTextBox);
-      this.Controls.Add((Control) this.attributeLabel);
-      this.Controls.Add((Control) this.instanceTextBox);
-      this.Controls.Add((Control) this.instanceLabel);
-      this.Controls.Add((Control) this.classTextBox);
-      this.Controls.Add((Control) this.classLabel);
-      this.Controls.Add((Control) this.infoListView);
+      this.Controls.Add(this.refreshButton);
+      this.Controls.Add(this.outputTextBox);
+      this.Controls.Add(this.readButton);
+      this.Controls.Add(this.attributeTextBox);
+      this.Controls.Add(this.attributeLabel);
+      this.Controls.Add(this.instanceTextBox);
+      this.Controls.Add(this.instanceLabel);
+      this.Controls.Add(this.classTextBox);
+      this.Controls.Add(this.classLabel);
+      this.Controls.Add(this.infoListView);
       this.Name = SerialBusStringTable.GetString(-1235806049);
       this.ShowInTaskbar = false;
       this.StartPosition = FormStartPosition.CenterParent;
