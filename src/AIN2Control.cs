@@ -1,9 +1,7 @@
 using Gardadex.SerialBus.Communications;
 using Divelbiss.Communications;
 using System;
-using System.Collections.Generic;
 using System.ComponentModel;
-using System.Linq;
 using System.Windows.Forms;
 
 namespace Gardadex.SerialBus.Controls
@@ -18,7 +16,7 @@ namespace Gardadex.SerialBus.Controls
     private TextBox inputTextBox1;
     private SvPacket packet;
     private Version firmwareVersion;
-    private byte moduleIndex;
+    private byte address;
     private TextBox[] inputTextBoxes;
 
     public AIN2Control()
@@ -70,11 +68,11 @@ namespace Gardadex.SerialBus.Controls
       this.AutoScaleDimensions = new System.Drawing.SizeF(6f, 13f);
       this.AutoScaleMode = AutoScaleMode.Font;
       this.BorderStyle = BorderStyle.FixedSingle;
-      this.Controls.Add((Control) this.addressTextBox);
-      this.Controls.Add((Control) this.moduleLabel);
-      this.Controls.Add((Control) this.inputTextBox2);
-      this.Controls.Add((Control) this.inputsLabel);
-      this.Controls.Add((Control) this.inputTextBox1);
+      this.Controls.Add(this.addressTextBox);
+      this.Controls.Add(this.moduleLabel);
+      this.Controls.Add(this.inputTextBox2);
+      this.Controls.Add(this.inputsLabel);
+      this.Controls.Add(this.inputTextBox1);
       this.Name = SerialBusStringTable.GetString(-1235796877);
       this.Size = new System.Drawing.Size(116, 215);
       this.ResumeLayout(false);
@@ -83,27 +81,26 @@ namespace Gardadex.SerialBus.Controls
 
     public override bool Init(SvPacket packet, Version firmwareVersion, params object[] args)
     {
-      if (args == null || ((IEnumerable<object>) args).Count<object>() != 1)
+      if (args == null || args.Length != 1)
         return false;
-      byte index = Convert.ToByte(args[0]);
-      this.moduleIndex = index;
-      this.addressTextBox.Text = string.Format(SerialBusStringTable.GetString(-1235805997), (object) index);
+      this.address = Convert.ToByte(args[0]);
+      this.addressTextBox.Text = string.Format(SerialBusStringTable.GetString(-1235805997), this.address);
       this.packet = packet;
       this.firmwareVersion = firmwareVersion;
       this.inputTextBoxes = new TextBox[2];
       for (int boxIndex = 0; boxIndex < 2; ++boxIndex)
-        this.inputTextBoxes[boxIndex] = (TextBox) this.Controls.Find(string.Format(SerialBusStringTable.GetString(-1235796895), (object) (boxIndex + 1)), true)[0];
+        this.inputTextBoxes[boxIndex] = (TextBox) this.Controls.Find(string.Format(SerialBusStringTable.GetString(-1235796895), boxIndex + 1), true)[0];
       return true;
     }
 
     public override bool UpdateControl()
     {
       ushort value = 0;
-      for (byte index = 0; (int) index < 2; ++index)
+      for (byte index = 0; index < 2; ++index)
       {
-        TargetCommunications.enumPacketError error = (TargetCommunications.enumPacketError) this.packet.ReadAnalogInputs16(this.moduleIndex, index, out value);
+        TargetCommunications.enumPacketError error = this.packet.ReadAnalogInputs16(this.address, index, out value);
         if (error == TargetCommunications.enumPacketError.NoError)
-          this.inputTextBoxes[(int) index].Text = ((int) value).ToString();
+          this.inputTextBoxes[index].Text = value.ToString();
       }
       return true;
     }
@@ -113,7 +110,7 @@ namespace Gardadex.SerialBus.Controls
       for (int index = 0; index < 2; ++index)
       {
         ushort value = regIn[offset];
-        this.inputTextBoxes[index].Text = ((int) value).ToString();
+        this.inputTextBoxes[index].Text = value.ToString();
         ++offset;
       }
       return true;
@@ -127,8 +124,8 @@ namespace Gardadex.SerialBus.Controls
         {
           int shift = index * 16;
           uint mask = (uint) ushort.MaxValue << shift;
-          ushort value = (ushort) (((int) data & (int) mask) >> shift);
-          this.inputTextBoxes[index].Text = ((int) value).ToString();
+          ushort value = (ushort) ((data & mask) >> shift);
+          this.inputTextBoxes[index].Text = value.ToString();
         }
       }
       return true;

@@ -1,9 +1,7 @@
 using Gardadex.SerialBus.Communications;
 using Divelbiss.Communications;
 using System;
-using System.Collections.Generic;
 using System.ComponentModel;
-using System.Linq;
 using System.Text;
 using System.Windows.Forms;
 using System.Threading;
@@ -23,7 +21,7 @@ namespace Gardadex.SerialBus.Controls
     private TextBox addressTextBox;
     private SvPacket packet;
     private Version firmwareVersion;
-    private byte moduleIndex;
+    private byte address;
     private TextBox[] outputTextBoxes;
     private TextBox[] defaultTextBoxes;
     private bool updating;
@@ -98,14 +96,14 @@ namespace Gardadex.SerialBus.Controls
       this.AutoScaleDimensions = new System.Drawing.SizeF(6f, 13f);
       this.AutoScaleMode = AutoScaleMode.Font;
       this.BorderStyle = BorderStyle.FixedSingle;
-      this.Controls.Add((Control) this.addressTextBox);
-      this.Controls.Add((Control) this.moduleLabel);
-      this.Controls.Add((Control) this.defaultTextBox2);
-      this.Controls.Add((Control) this.defaultTextBox1);
-      this.Controls.Add((Control) this.defaultsLabel);
-      this.Controls.Add((Control) this.outputTextBox2);
-      this.Controls.Add((Control) this.outputsLabel);
-      this.Controls.Add((Control) this.outputTextBox1);
+      this.Controls.Add(this.addressTextBox);
+      this.Controls.Add(this.moduleLabel);
+      this.Controls.Add(this.defaultTextBox2);
+      this.Controls.Add(this.defaultTextBox1);
+      this.Controls.Add(this.defaultsLabel);
+      this.Controls.Add(this.outputTextBox2);
+      this.Controls.Add(this.outputsLabel);
+      this.Controls.Add(this.outputTextBox1);
       this.Name = SerialBusStringTable.GetString(-1235797044);
       this.Size = new System.Drawing.Size(124, 215);
       this.ResumeLayout(false);
@@ -114,20 +112,19 @@ namespace Gardadex.SerialBus.Controls
 
     public override bool Init(SvPacket packet, Version firmwareVersion, params object[] args)
     {
-      if (args == null || ((IEnumerable<object>) args).Count<object>() != 1)
+      if (args == null || args.Length != 1)
         return false;
-      byte index = Convert.ToByte(args[0]);
-      this.moduleIndex = index;
-      this.addressTextBox.Text = string.Format(SerialBusStringTable.GetString(-1235805997), (object) index);
+      this.address = Convert.ToByte(args[0]);
+      this.addressTextBox.Text = string.Format(SerialBusStringTable.GetString(-1235805997), this.address);
       this.packet = packet;
       this.firmwareVersion = firmwareVersion;
       this.outputTextBoxes = new TextBox[2];
       this.defaultTextBoxes = new TextBox[2];
       for (int boxIndex = 0; boxIndex < 2; ++boxIndex)
       {
-        this.outputTextBoxes[boxIndex] = (TextBox) this.Controls.Find(string.Format(SerialBusStringTable.GetString(-1235797021), (object) (boxIndex + 1)), true)[0];
+        this.outputTextBoxes[boxIndex] = (TextBox) this.Controls.Find(string.Format(SerialBusStringTable.GetString(-1235797021), boxIndex + 1), true)[0];
         this.outputTextBoxes[boxIndex].TextChanged += new EventHandler(this.OutputTextBox_TextChanged);
-        this.defaultTextBoxes[boxIndex] = (TextBox) this.Controls.Find(string.Format(SerialBusStringTable.GetString(-1235797228), (object) (boxIndex + 1)), true)[0];
+        this.defaultTextBoxes[boxIndex] = (TextBox) this.Controls.Find(string.Format(SerialBusStringTable.GetString(-1235797228), boxIndex + 1), true)[0];
       }
       this.updating = false;
       this.outputChanged = false;
@@ -146,7 +143,7 @@ namespace Gardadex.SerialBus.Controls
         {
           this.outputState |= (uint) ushort.Parse(this.outputTextBoxes[index].Text) << 16 * index;
         }
-        catch (Exception ex)
+        catch (Exception)
         {
           this.outputState &= (uint) ushort.MaxValue << (index - 2) * 16;
           this.outputTextBoxes[index].Text = SerialBusStringTable.GetString(-1235797236);
@@ -161,12 +158,12 @@ namespace Gardadex.SerialBus.Controls
       if (this.outputChanged)
       {
         this.outputChanged = false;
-        for (byte index = 0; (int) index < 2; ++index)
+        for (byte index = 0; index < 2; ++index)
         {
-          int shift = (int) index * 16;
+          int shift = index * 16;
           uint mask = (uint) ushort.MaxValue << shift;
-          ushort data = (ushort) (((int) this.outputState & (int) mask) >> shift);
-          if ((TargetCommunications.enumPacketError) this.packet.WriteAnalogOutputs16(this.moduleIndex, index, data) != TargetCommunications.enumPacketError.NoError)
+          ushort data = (ushort) ((this.outputState & mask) >> shift);
+          if (this.packet.WriteAnalogOutputs16(this.address, index, data) != TargetCommunications.enumPacketError.NoError)
           {
             Console.WriteLine(SerialBusStringTable.GetString(-1235797196));
             this.outputChanged = true;
@@ -176,11 +173,11 @@ namespace Gardadex.SerialBus.Controls
       }
       this.updating = true;
       byte readIndex = 0;
-      while ((int) readIndex < 2)
+      while (readIndex < 2)
       {
-        TargetCommunications.enumPacketError error = (TargetCommunications.enumPacketError) this.packet.ReadAnalogOutputs16(this.moduleIndex, readIndex, out value);
-        if (error == TargetCommunications.enumPacketError.NoError && !this.outputTextBoxes[(int) readIndex].Focused)
-          this.outputTextBoxes[(int) readIndex].Text = ((int) value).ToString();
+        TargetCommunications.enumPacketError error = this.packet.ReadAnalogOutputs16(this.address, readIndex, out value);
+        if (error == TargetCommunications.enumPacketError.NoError && !this.outputTextBoxes[readIndex].Focused)
+          this.outputTextBoxes[readIndex].Text = value.ToString();
         ++readIndex;
       }
       this.updating = false;
@@ -194,7 +191,7 @@ namespace Gardadex.SerialBus.Controls
       {
         ushort value = regOut[offset];
         if (!this.outputTextBoxes[index].Focused)
-          this.outputTextBoxes[index].Text = ((int) value).ToString();
+          this.outputTextBoxes[index].Text = value.ToString();
         ++offset;
       }
       this.updating = false;
@@ -210,9 +207,9 @@ namespace Gardadex.SerialBus.Controls
         {
           int shift = index * 16;
           uint mask = (uint) ushort.MaxValue << shift;
-          ushort value = (ushort) (((int) data & (int) mask) >> shift);
+          ushort value = (ushort) ((data & mask) >> shift);
           if (!this.outputTextBoxes[index].Focused)
-            this.outputTextBoxes[index].Text = ((int) value).ToString();
+            this.outputTextBoxes[index].Text = value.ToString();
         }
         this.updating = false;
       }
@@ -221,8 +218,8 @@ namespace Gardadex.SerialBus.Controls
 
     public bool GetNewOutputState(ushort[] regOut, int offset)
     {
-      regOut[offset] = (ushort) ((int) this.outputState & (int) ushort.MaxValue);
-      regOut[offset + 1] = (ushort) ((int) this.outputState >> 16);
+      regOut[offset] = (ushort) (this.outputState & ushort.MaxValue);
+      regOut[offset + 1] = (ushort) (this.outputState >> 16);
       this.outputChanged = false;
       return true;
     }
@@ -239,13 +236,13 @@ namespace Gardadex.SerialBus.Controls
     public bool GetOutputState(ref byte[] data, int offset)
     {
       this.outputChanged = false;
-      BitConverter.GetBytes(this.outputState).CopyTo((Array) data, offset);
+      BitConverter.GetBytes(this.outputState).CopyTo(data, offset);
       return true;
     }
 
     public override void SetDefaultState(ref stDefaultIoState ioState)
     {
-      int index = this.GetModuleIndex(enumModuleType.AOUT2, this.moduleIndex);
+      int index = this.GetModuleIndex(enumModuleType.AOUT2, this.address);
       if (ioState.Aout2 == null)
         return;
       if (index >= 0)
@@ -254,15 +251,15 @@ namespace Gardadex.SerialBus.Controls
         {
           int shift = outputIndex * 16;
           uint mask = (uint) ushort.MaxValue << shift;
-          ushort value = (ushort) (((int) ioState.Aout2[index] & (int) mask) >> shift);
-          this.defaultTextBoxes[outputIndex].Text = ((int) value).ToString();
+          ushort value = (ushort) ((ioState.Aout2[index] & mask) >> shift);
+          this.defaultTextBoxes[outputIndex].Text = value.ToString();
         }
       }
     }
 
     public override void GetDefaultState(ref stDefaultIoState ioState)
     {
-      int index = this.GetModuleIndex(enumModuleType.AOUT2, this.moduleIndex);
+      int index = this.GetModuleIndex(enumModuleType.AOUT2, this.address);
       if (index >= 0)
       {
         ioState.Aout2[index] = 0U;
@@ -272,7 +269,7 @@ namespace Gardadex.SerialBus.Controls
           {
             ioState.Aout2[index] |= (uint) ushort.Parse(this.defaultTextBoxes[boxIndex].Text) << 16 * boxIndex;
           }
-          catch (Exception ex)
+          catch (Exception)
           {
           }
         }
