@@ -118,7 +118,7 @@ namespace Gardadex.SerialBus.Controls
 
     public bool UpdateControl(int attrib, uint data)
     {
-      if (attrib == 3)
+      if (attrib == (int)enumModuleAttribute.AttribSvCurrentInputs)
       {
         for (int index = 0; index < 2; ++index)
         {

@@ -200,7 +200,7 @@ namespace Gardadex.SerialBus.Controls
 
     public bool UpdateControl(int attrib, uint data)
     {
-      if (attrib == 4)
+      if (attrib == (int)enumModuleAttribute.AttribSvCurrentOutputs)
       {
         this.updating = true;
         for (int index = 0; index < 2; ++index)

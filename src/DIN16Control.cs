@@ -48,7 +48,7 @@ namespace Gardadex.SerialBus.Controls
 		{
 			bool result;									//Function result
 			ushort data = 0;								//Data returned
-			result = (packet.ReadDigitalInputs16(address, 0, out data) == TargetCommunications.enumPacketError.NoError) ? true : false;
+			result = (packet.ReadDigitalInputs16(address, (byte)enumDigitalInputRegisters.DigitalInputs, out data) == TargetCommunications.enumPacketError.NoError) ? true : false;
 			if (result)
 			{
 				//Set the control status
@@ -88,7 +88,7 @@ namespace Gardadex.SerialBus.Controls
 		{
 			switch (attrib)
 			{
-				case 3:
+				case (int)enumModuleAttribute.AttribSvCurrentInputs:
 					for (int idx = 0; idx < input.Length; idx++)
 						input[idx].Checked = ((data >> idx) & 1) == 0 ? false : true;
 					break;

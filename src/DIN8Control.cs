@@ -45,7 +45,7 @@ namespace Gardadex.SerialBus.Controls
 		{
 			byte data;
 			if (packet.ReadDigitalInputs8(address, (byte)enumDigitalInputRegisters.DigitalInputs, out data) == TargetCommunications.enumPacketError.NoError)
-				UpdateControl(3, data);
+				UpdateControl((int)enumModuleAttribute.AttribSvCurrentInputs, data);
 			return true;
 		}
 
@@ -58,7 +58,7 @@ namespace Gardadex.SerialBus.Controls
 		/// <returns>True if successful</returns>
 		public bool UpdateControl(ushort[] regIn, ushort[] regOut, int offset)
 		{
-			return UpdateControl(3, regIn[offset]);
+			return UpdateControl((int)enumModuleAttribute.AttribSvCurrentInputs, regIn[offset]);
 		}
 
 		/// <summary>
@@ -69,7 +69,7 @@ namespace Gardadex.SerialBus.Controls
 		/// <returns>Always true</returns>
 		public bool UpdateControl(int attrib, UInt32 data)
 		{
-			if (attrib == 3)
+			if (attrib == (int)enumModuleAttribute.AttribSvCurrentInputs)
 				for (int idx = 0; idx < input.Length; idx++)
 					input[idx].Checked = ((data >> idx) & 1) != 0;
 			return true;

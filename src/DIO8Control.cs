@@ -106,16 +106,14 @@ namespace Gardadex.SerialBus.Controls
 
 		public override bool UpdateControl()
 		{
-			byte input, start, number, temp;
+			byte input, temp;
 			byte output;
-			start = 0;
-			number = 8;
 			input = 0;
 
 			if(this.outputsUpdated)
 			{
 				outputsUpdated = false;
-				if(spacket.WriteDigitalOutputs8(this.address, (byte)2, (byte)0xFF, this.dioOutputs) != TargetCommunications.enumPacketError.NoError)
+				if(spacket.WriteDigitalOutputs8(this.address, (byte)enumDigitalOutputRegisters.Regular, 0xFF, this.dioOutputs) != TargetCommunications.enumPacketError.NoError)
 				{
 					System.Console.WriteLine("Unable to write Outputs");
 					outputsUpdated = true;
@@ -124,7 +122,7 @@ namespace Gardadex.SerialBus.Controls
 			}
 
 			#region Command Input Checkbox
-				if(spacket.ReadDigitalInputs8(this.address, start, out input) == TargetCommunications.enumPacketError.NoError)
+				if(spacket.ReadDigitalInputs8(this.address, (byte)enumDigitalInputRegisters.DigitalInputs, out input) == TargetCommunications.enumPacketError.NoError)
 				{
 					for(int location = 0; location < 8; location++)
 					{
@@ -137,7 +135,7 @@ namespace Gardadex.SerialBus.Controls
 			#endregion
 			
 			#region Latched Edge Capture
-				if(spacket.ReadDigitalInputs8(this.address, (byte)4, out temp) == TargetCommunications.enumPacketError.NoError)
+				if(spacket.ReadDigitalInputs8(this.address, 4, out temp) == TargetCommunications.enumPacketError.NoError)
 				{
 					if(firmwareVersion < SupportedVersions.ver2_1_0_0)
 						temp = (byte)~temp;
@@ -153,7 +151,7 @@ namespace Gardadex.SerialBus.Controls
 			#endregion
 
 			#region Command Output Checkbox
-				if(spacket.ReadDigitalOutputs8(this.address, (byte)2, out output) == TargetCommunications.enumPacketError.NoError)
+				if(spacket.ReadDigitalOutputs8(this.address, (byte)enumDigitalOutputRegisters.Regular, out output) == TargetCommunications.enumPacketError.NoError)
 				{
 					this.disableOutputs = true;
 
@@ -185,14 +183,14 @@ namespace Gardadex.SerialBus.Controls
 
 		public bool UpdateControl(int attrib, uint data)
 		{
-            if (attrib == 3)
+            if (attrib == (int)enumModuleAttribute.AttribSvCurrentInputs)
             {
                 for (int i = 0; i < checkboxesInputs.Length; i++)
                     this.checkboxesInputs[i].Checked = ((data >> i) & 0x01) != 0 ? true : false;
                 for (int i = 0; i < checkboxesLatchedEdge.Length; i++)
                     this.checkboxesLatchedEdge[i].Checked = ((data >> (i + 8)) & 0x01) != 0 ? true : false;
             }
-            else if (attrib == 4)
+            else if (attrib == (int)enumModuleAttribute.AttribSvCurrentOutputs)
 			{
 				this.disableOutputs = true;
 				for(int i=0; i < this.checkboxesLatchedQuad.Length; i++)

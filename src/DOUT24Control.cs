@@ -204,14 +204,14 @@ namespace Gardadex.SerialBus.Controls
         /// </returns>
         public bool UpdateControl(int attrib, UInt32 data)
         {
-            if (attrib == 3)
+            if (attrib == (int)enumModuleAttribute.AttribSvCurrentInputs)
             {
                 for (int i = 0; i < m_readers.Length; i++)
                 {
                     m_readers[i].Checked = !((data >> i & 0x01) == 0x00);
                 }
             }
-            else if (attrib == 4)
+            else if (attrib == (int)enumModuleAttribute.AttribSvCurrentOutputs)
             {
                 m_refreshFormControls = true;
 

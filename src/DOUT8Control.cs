@@ -469,7 +469,7 @@ namespace Gardadex.SerialBus.Controls
             {
                 /// * Write the data first */
                 bNewState = false;
-                enumPacketError error = svPacket.WriteDigitalOutputs8(bySlaveAddr, 2, 255, byOut);
+                enumPacketError error = svPacket.WriteDigitalOutputs8(bySlaveAddr, (byte)enumDigitalOutputRegisters.Regular, 255, byOut);
                 if( error != enumPacketError.NoError)
                 {
                     Console.WriteLine(string.Format( "Communications Error.  Unable to update Output Status."));
@@ -493,7 +493,7 @@ namespace Gardadex.SerialBus.Controls
                         din[i].Checked = false;
                 }
             }
-            packetError = svPacket.ReadDigitalOutputs8(bySlaveAddr, 2, out input);
+            packetError = svPacket.ReadDigitalOutputs8(bySlaveAddr, (byte)enumDigitalOutputRegisters.Regular, out input);
             if (packetError == enumPacketError.NoError)
             {
                 bUpdate = true;
@@ -538,14 +538,14 @@ namespace Gardadex.SerialBus.Controls
         /// <returns></returns>
         public bool UpdateControl(int attrib, uint data)
         {
-            if (attrib == 3) /* Digital Input */
+            if (attrib == (int)enumModuleAttribute.AttribSvCurrentInputs) /* Digital Input */
             {
                 for (int i = 0; i < din.Length; i++)
                 {
                     din[i].Checked = ((data >> i) & 0x01) == 0 ? false : true;
                 }
             }
-            else if (attrib == 4) /* Digital Outputs */
+            else if (attrib == (int)enumModuleAttribute.AttribSvCurrentOutputs) /* Digital Outputs */
             {
                 bUpdate = true;
                 for (int i = 0; i < dout.Length; i++)

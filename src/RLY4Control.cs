@@ -78,7 +78,7 @@ namespace Gardadex.SerialBus.Controls
             if (m_bSendCommand)
             {
                 m_bSendCommand = false;
-                if (m_packet.WriteDigitalOutputs8(m_moduleAddress, 2, 15, m_rlyData) != TargetCommunications.enumPacketError.NoError)
+                if (m_packet.WriteDigitalOutputs8(m_moduleAddress, (byte)enumDigitalOutputRegisters.Regular, 15, m_rlyData) != TargetCommunications.enumPacketError.NoError)
                 {
                     Console.WriteLine("Failed to write module relay outputs");
                     m_bSendCommand = true;
@@ -89,7 +89,7 @@ namespace Gardadex.SerialBus.Controls
             
             byte regIn = 0;
 
-            if (TargetCommunications.enumPacketError.NoError == m_packet.ReadDigitalOutputs8(m_moduleAddress, 2, out regIn))
+            if (TargetCommunications.enumPacketError.NoError == m_packet.ReadDigitalOutputs8(m_moduleAddress, (byte)enumDigitalOutputRegisters.Regular, out regIn))
             {
                 m_bUpdatingControls = true;
 
@@ -121,7 +121,7 @@ namespace Gardadex.SerialBus.Controls
 
         public bool UpdateControl(int attrib, uint data)
         {
-            if (attrib == 4)
+            if (attrib == (int)enumModuleAttribute.AttribSvCurrentOutputs)
             {
                 m_bUpdatingControls = true;
                 for (int x = 0; x < m_rlyCb.Length; x++)
