@@ -6,7 +6,6 @@ using System.Runtime.InteropServices;
 using System.Windows.Forms;
 using Gardadex.SerialBus.Communications;
 using Divelbiss.Communications;
-using Divelbiss.Communications.DivelbissPacket;
 using static Divelbiss.Communications.TargetCommunications;
 using Divelbiss.Util;
 using Divelbiss.Communications.DivelbissBootloader;
@@ -24,8 +23,8 @@ namespace Gardadex.SerialBus.Controls
         private TextBox textBoxSerialNumber;
         private Label labelSerialNumber;
         private Button buttonResetEEProm;
-        private Button buttonLoadSettings;
         private Button buttonSaveSettings;
+        private Button buttonLoadSettings;
         private TextBox textBoxModuleSerialNumber;
         private Label labelModuleSerialNumber;
         private Button buttonModuleSerialNumber;
@@ -64,8 +63,8 @@ namespace Gardadex.SerialBus.Controls
             this.textBoxSerialNumber = new TextBox();
             this.labelSerialNumber = new Label();
             this.buttonResetEEProm = new Button();
-            this.buttonLoadSettings = new Button();
             this.buttonSaveSettings = new Button();
+            this.buttonLoadSettings = new Button();
             this.textBoxModuleSerialNumber = new TextBox();
             this.labelModuleSerialNumber = new Label();
             this.buttonModuleSerialNumber = new Button();
@@ -133,27 +132,27 @@ namespace Gardadex.SerialBus.Controls
             this.buttonResetEEProm.Visible = false;
             this.buttonResetEEProm.Click += new System.EventHandler(buttonResetEEProm_Click);
             // 
-            // buttonLoadSettings
-            // 
-            this.buttonLoadSettings.Location = new System.Drawing.Point(121, 192);
-            this.buttonLoadSettings.Name = "buttonLoadSettings";
-            this.buttonLoadSettings.Size = new System.Drawing.Size(227, 23);
-            this.buttonLoadSettings.TabIndex = 9;
-            this.buttonLoadSettings.Text = "Save Settings to File";
-            this.buttonLoadSettings.UseVisualStyleBackColor = true;
-            this.buttonLoadSettings.Visible = false;
-            this.buttonLoadSettings.Click += new System.EventHandler(buttonLoadSettings_Click);
-            // 
             // buttonSaveSettings
             // 
-            this.buttonSaveSettings.Location = new System.Drawing.Point(121, 221);
+            this.buttonSaveSettings.Location = new System.Drawing.Point(121, 192);
             this.buttonSaveSettings.Name = "buttonSaveSettings";
             this.buttonSaveSettings.Size = new System.Drawing.Size(227, 23);
-            this.buttonSaveSettings.TabIndex = 10;
-            this.buttonSaveSettings.Text = "Load Settings From File";
+            this.buttonSaveSettings.TabIndex = 9;
+            this.buttonSaveSettings.Text = "Save Settings to File";
             this.buttonSaveSettings.UseVisualStyleBackColor = true;
             this.buttonSaveSettings.Visible = false;
             this.buttonSaveSettings.Click += new System.EventHandler(buttonSaveSettings_Click);
+            // 
+            // buttonLoadSettings
+            // 
+            this.buttonLoadSettings.Location = new System.Drawing.Point(121, 221);
+            this.buttonLoadSettings.Name = "buttonLoadSettings";
+            this.buttonLoadSettings.Size = new System.Drawing.Size(227, 23);
+            this.buttonLoadSettings.TabIndex = 10;
+            this.buttonLoadSettings.Text = "Load Settings From File";
+            this.buttonLoadSettings.UseVisualStyleBackColor = true;
+            this.buttonLoadSettings.Visible = false;
+            this.buttonLoadSettings.Click += new System.EventHandler(buttonLoadSettings_Click);
             // 
             // textBoxModuleSerialNumber
             // 
@@ -192,8 +191,8 @@ namespace Gardadex.SerialBus.Controls
             this.Controls.Add(this.buttonModuleSerialNumber);
             this.Controls.Add(this.textBoxModuleSerialNumber);
             this.Controls.Add(this.labelModuleSerialNumber);
-            this.Controls.Add(this.buttonSaveSettings);
             this.Controls.Add(this.buttonLoadSettings);
+            this.Controls.Add(this.buttonSaveSettings);
             this.Controls.Add(this.buttonResetEEProm);
             this.Controls.Add(this.textBoxSerialNumber);
             this.Controls.Add(this.labelSerialNumber);
@@ -226,7 +225,7 @@ namespace Gardadex.SerialBus.Controls
             this.bSaveSettings = this.bLoadSettings = false;
             if (this.firmwareVersion >= SupportedVersions.ver2_2_0_0)
             {
-                this.buttonResetEEProm.Visible = this.buttonLoadSettings.Visible = this.buttonSaveSettings.Visible = true;
+                this.buttonResetEEProm.Visible = this.buttonSaveSettings.Visible = this.buttonLoadSettings.Visible = true;
             }
             if (args != null && args.Length >= 1 &&
                 args[0].GetType() == typeof(Boolean))
@@ -257,17 +256,17 @@ namespace Gardadex.SerialBus.Controls
             enumPacketError packetError;
             uint uSerialNumber;
             string sError = string.Empty;
-            byte[] b, bytes;
+            byte[] partNumber, firmwareRevision;
             if (!this.bRetrieved)
             {
                 this.bRetrieved = true;
                 // retrieve static information from the target
-                if ((packetError = ((DivelbissCommonRequestPacket)this.packet).GetTargetVersion(out b, out bytes, out sError)) == enumPacketError.NoError)
+                if ((packetError = this.packet.GetTargetVersion(out partNumber, out firmwareRevision, out sError)) == enumPacketError.NoError)
                 {
-                    this.textBoxPartNumber.Text = string.Format("{0}.{1:D2}.{2:D2}.{3:D2}", b[0], b[1], b[2], b[3]);
-                    this.textBoxFirmwareRevision.Text = string.Format("{0}.{1:D2}.{2:D2}.{3:D2}", bytes[0], bytes[1], bytes[2], bytes[3]);
+                    this.textBoxPartNumber.Text = string.Format("{0}.{1:D2}.{2:D2}.{3:D2}", partNumber[0], partNumber[1], partNumber[2], partNumber[3]);
+                    this.textBoxFirmwareRevision.Text = string.Format("{0}.{1:D2}.{2:D2}.{3:D2}", firmwareRevision[0], firmwareRevision[1], firmwareRevision[2], firmwareRevision[3]);
                 }
-                if ((packetError = ((DivelbissCommonRequestPacket)this.packet).GetSerialNumber(out uSerialNumber)) == enumPacketError.NoError)
+                if ((packetError = this.packet.GetSerialNumber(out uSerialNumber)) == enumPacketError.NoError)
                 {
                     if (uSerialNumber == 0xffffffff)
                     {
@@ -454,17 +453,17 @@ namespace Gardadex.SerialBus.Controls
                 return;
             }
             MessageBox.Show(string.Format("Failed to reset EEprom to defaults.{0}",
-                ((DivelbissCommonRequestPacket)this.packet).PacketErrorDescription));
+                this.packet.PacketErrorDescription));
         }
 
-        private void buttonLoadSettings_Click(object sender, EventArgs e)
+        private void buttonSaveSettings_Click(object sender, EventArgs e)
         {
             // toggle the save flag and disable the form.
             this.bSaveSettings = true;
             this.Parent.Enabled = false;
         }
 
-        private void buttonSaveSettings_Click(object sender, EventArgs e)
+        private void buttonLoadSettings_Click(object sender, EventArgs e)
         {
             // togge the load flag and disable the form.
             if (MessageBox.Show("Performing this action will write the settings to the device, overwriting any existing settings. Please ensure you have an AC backup power supply connected before proceeding!", "Write Settings To Device",

@@ -51,7 +51,7 @@ public class TargetInfoTests
         source.ComSettings.baud = 19200;
         var control = Show(source, Host.Latest);
         control.UpdateControl();
-        control.Press("buttonLoadSettings");
+        control.Press("buttonSaveSettings");
         var seen = Host.Answering(() => control.UpdateControl(), "Save");
         Assert.Single(seen);
         using (var file = new BinaryReader(File.OpenRead("EEpromSettings.cfg")))
@@ -65,7 +65,7 @@ public class TargetInfoTests
         target.EthernetSetup.macAddr = new byte[] { 0, 1, 2, 3, 4, 5 };
         control = Show(target, Host.Latest);
         control.UpdateControl();
-        seen = Host.Answering(() => control.Press("buttonSaveSettings"), "Yes");
+        seen = Host.Answering(() => control.Press("buttonLoadSettings"), "Yes");
         seen.AddRange(Host.Answering(() => control.UpdateControl(), "Open", "OK"));
         Assert.Contains("Settings successfully written to EEProm!", seen[2]);
         Assert.Equal(0xABCDEFu, target.IoSettings.activeSvOutputs);
@@ -85,7 +85,7 @@ public class TargetInfoTests
         var target = Target();
         var control = Show(target, Host.Latest);
         control.UpdateControl();
-        var seen = Host.Answering(() => control.Press("buttonSaveSettings"), "Yes");
+        var seen = Host.Answering(() => control.Press("buttonLoadSettings"), "Yes");
         seen.AddRange(Host.Answering(() => control.UpdateControl(), "Open", "OK"));
         Assert.Contains("File is not of the correct type or version!", seen[2]);
         Assert.Equal(0u, target.IoSettings.activeSvOutputs);
