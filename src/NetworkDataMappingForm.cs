@@ -496,7 +496,7 @@ namespace Gardadex.SerialBus.Controls
 		}
 		private void ModbusRegisterOutputHelper()
 		{
-			int nCurrentAddress = (int)modbusSettings_.OutputAddress;
+			int nCurrentAddress = modbusSettings_.OutputAddress;
 			inArray_[0] = String.Format("{0}", nCurrentAddress);
 			inArray_[1] = null;
 			inArray_[2] = "Operating Mode";
@@ -575,7 +575,7 @@ namespace Gardadex.SerialBus.Controls
 		}
 		private void ModbusRegisterInputHelper()
 		{
-			int nCurrentAddress = (int)modbusSettings_.InputAddress;
+			int nCurrentAddress = modbusSettings_.InputAddress;
 			inArray_[0] = String.Format("{0}", nCurrentAddress);
 			inArray_[1] = null;
 			inArray_[2] = "Actual Mode";
@@ -665,7 +665,7 @@ namespace Gardadex.SerialBus.Controls
 		}
 		private void ModbusRegisterModuleStatusHelper()
 		{
-			int nCurrentAddress = (int)modbusSettings_.ModuleStatusAddress;
+			int nCurrentAddress = modbusSettings_.ModuleStatusAddress;
 			for (int i = 0; i < modules_.Length; i++)
 			{
 				inArray_[0] = String.Format("{0}", nCurrentAddress);

@@ -5,7 +5,6 @@ using System.Windows.Forms;
 
 using Divelbiss.Communications;
 using Divelbiss.Communications.DivelbissBootloader;
-using Divelbiss.Communications.DivelbissPacket;
 using Gardadex.SerialBus.Communications;
 
 namespace Gardadex.SerialBus.Controls
@@ -410,9 +409,9 @@ namespace Gardadex.SerialBus.Controls
 
         private void btnBootConfig_Click(object sender, EventArgs e)
         {
-            DivelbissBootloaderTargetOptionsForm updateForm = new Divelbiss.Communications.DivelbissBootloader.DivelbissBootloaderTargetOptionsForm();
+            DivelbissBootloaderTargetOptionsForm updateForm = new DivelbissBootloaderTargetOptionsForm();
 
-            updateForm.Init((IDivelbissPacketTargetOptions)this.targetPacket, true);
+            updateForm.Init(this.targetPacket, true);
 
             updateForm.ShowDialog();
 
