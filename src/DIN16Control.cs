@@ -158,7 +158,7 @@ namespace Gardadex.SerialBus.Controls
 		/// </summary>
 		private void InitializeComponent()
 		{
-			this.lblMacId = new System.Windows.Forms.Label();
+			this.lblAddr = new System.Windows.Forms.Label();
 			this.lblIn = new System.Windows.Forms.Label();
 			this.isS8 = new System.Windows.Forms.CheckBox();
 			this.isS7 = new System.Windows.Forms.CheckBox();
@@ -179,14 +179,14 @@ namespace Gardadex.SerialBus.Controls
 			this.isS9 = new System.Windows.Forms.CheckBox();
 			this.SuspendLayout();
 			// 
-			// lblMacId
+			// lblAddr
 			// 
-			this.lblMacId.AutoSize = true;
-			this.lblMacId.Location = new System.Drawing.Point(41, 6);
-			this.lblMacId.Name = "lblMacId";
-			this.lblMacId.Size = new System.Drawing.Size(44, 13);
-			this.lblMacId.TabIndex = 29;
-			this.lblMacId.Text = "Address";
+			this.lblAddr.AutoSize = true;
+			this.lblAddr.Location = new System.Drawing.Point(41, 6);
+			this.lblAddr.Name = "lblAddr";
+			this.lblAddr.Size = new System.Drawing.Size(44, 13);
+			this.lblAddr.TabIndex = 29;
+			this.lblAddr.Text = "Address";
 			// 
 			// lblIn
 			// 
@@ -379,7 +379,7 @@ namespace Gardadex.SerialBus.Controls
 			this.Controls.Add(this.isS11);
 			this.Controls.Add(this.isS10);
 			this.Controls.Add(this.isS9);
-			this.Controls.Add(this.lblMacId);
+			this.Controls.Add(this.lblAddr);
 			this.Controls.Add(this.lblIn);
 			this.Controls.Add(this.isS8);
 			this.Controls.Add(this.isS7);
@@ -398,7 +398,7 @@ namespace Gardadex.SerialBus.Controls
 		#endregion
 
 		private System.ComponentModel.IContainer components = null;
-		private System.Windows.Forms.Label lblMacId;
+		private System.Windows.Forms.Label lblAddr;
 		private System.Windows.Forms.Label lblIn;
 		private System.Windows.Forms.CheckBox isS8;
 		private System.Windows.Forms.CheckBox isS7;

@@ -117,15 +117,15 @@ namespace Gardadex.SerialBus.Controls
 
 		private void InitializeComponent()
 		{
-			this.lblMacId = new Label();
+			this.lblAddr = new Label();
 			this.lblIn = new Label();
 			this.txtAddr = new TextBox();
 			this.input = new CheckBox[8];
 			this.SuspendLayout();
-			this.lblMacId.AutoSize = true;
-			this.lblMacId.Location = new Point(41, 6);
-			this.lblMacId.Name = "lblMacId";
-			this.lblMacId.Text = "Address";
+			this.lblAddr.AutoSize = true;
+			this.lblAddr.Location = new Point(41, 6);
+			this.lblAddr.Name = "lblAddr";
+			this.lblAddr.Text = "Address";
 			this.lblIn.AutoSize = true;
 			this.lblIn.Location = new Point(0, 37);
 			this.lblIn.Name = "lblIn";
@@ -145,7 +145,7 @@ namespace Gardadex.SerialBus.Controls
 				this.Controls.Add(this.input[idx]);
 			}
 			this.BorderStyle = BorderStyle.FixedSingle;
-			this.Controls.Add(this.lblMacId);
+			this.Controls.Add(this.lblAddr);
 			this.Controls.Add(this.lblIn);
 			this.Controls.Add(this.txtAddr);
 			this.Name = "DIN8Control";
@@ -154,7 +154,7 @@ namespace Gardadex.SerialBus.Controls
 			this.PerformLayout();
 		}
 
-		private Label lblMacId;
+		private Label lblAddr;
 		private Label lblIn;
 		private TextBox txtAddr;
 	}

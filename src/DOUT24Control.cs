@@ -306,7 +306,7 @@ namespace Gardadex.SerialBus.Controls
         /// </remarks>
 		public override void SetDefaultState(ref stDefaultIoState ioState )
 		{
-            int mynewIndex = GetModuleIndex( enumModuleType.DOUT24B, m_moduleID );
+            int index = GetModuleIndex( enumModuleType.DOUT24B, m_moduleID );
 
             if (ioState.Dout24 == null)
             {
@@ -318,9 +318,9 @@ namespace Gardadex.SerialBus.Controls
                 return;
             }
 
-            if (mynewIndex >= 0)
+            if (index >= 0)
                 for (int i = 0; i < m_defaultStateCheckboxes.Length; i++)
-                    m_defaultStateCheckboxes[i].Checked = (((ioState.Dout24[mynewIndex] & (1 << i)) != 0));
+                    m_defaultStateCheckboxes[i].Checked = (((ioState.Dout24[index] & (1 << i)) != 0));
 		}
         /// <summary>
 		/// Updates the state of the currently selected controls for all of the outputs for this module.
@@ -335,13 +335,13 @@ namespace Gardadex.SerialBus.Controls
         /// </remarks>
 		public override void GetDefaultState( ref stDefaultIoState ioState )
 		{
-		    int mynewIndex = GetModuleIndex( enumModuleType.DOUT24B, m_moduleID );
-            if (mynewIndex >= 0)
+		    int index = GetModuleIndex( enumModuleType.DOUT24B, m_moduleID );
+            if (index >= 0)
             {
-                ioState.Dout24[mynewIndex] = 0;
+                ioState.Dout24[index] = 0;
                 for (int i = 0; i < m_defaultStateCheckboxes.Length; i++)
                     if (m_defaultStateCheckboxes[i].Checked)
-                        ioState.Dout24[mynewIndex] |= (UInt32)(1L << i);
+                        ioState.Dout24[index] |= (UInt32)(1L << i);
             }
 		}
         #endregion ISvControl Methods

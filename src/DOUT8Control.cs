@@ -27,7 +27,7 @@ namespace Gardadex.SerialBus.Controls
         private System.Windows.Forms.CheckBox DIN7StatusCheckBox;
         private System.Windows.Forms.CheckBox DIN8StatusCheckBox;
         private System.Windows.Forms.Label StatusText;
-        private System.Windows.Forms.CheckBox DOUT1CheckedItem;
+        private System.Windows.Forms.CheckBox DOUT1CheckBox;
         private System.Windows.Forms.CheckBox DOUT2CheckBox;
         private System.Windows.Forms.CheckBox DOUT3CheckBox;
         private System.Windows.Forms.CheckBox DOUT4CheckBox;
@@ -35,8 +35,8 @@ namespace Gardadex.SerialBus.Controls
         private System.Windows.Forms.CheckBox DOUT6CheckBox;
         private System.Windows.Forms.CheckBox DOUT7CheckBox;
         private System.Windows.Forms.CheckBox DOUT8CheckBox;
-        private System.Windows.Forms.Label AddressTextBox;
-        private System.Windows.Forms.TextBox ModuleAddreessTextBox;
+        private System.Windows.Forms.Label AddressLabel;
+        private System.Windows.Forms.TextBox ModuleAddressTextBox;
         private System.Windows.Forms.Label label1;
         private System.Windows.Forms.CheckBox checkBox1;
         private System.Windows.Forms.CheckBox checkBox2;
@@ -93,7 +93,7 @@ namespace Gardadex.SerialBus.Controls
             this.DIN7StatusCheckBox = new System.Windows.Forms.CheckBox();
             this.DIN8StatusCheckBox = new System.Windows.Forms.CheckBox();
             this.StatusText = new System.Windows.Forms.Label();
-            this.DOUT1CheckedItem = new System.Windows.Forms.CheckBox();
+            this.DOUT1CheckBox = new System.Windows.Forms.CheckBox();
             this.DOUT2CheckBox = new System.Windows.Forms.CheckBox();
             this.DOUT3CheckBox = new System.Windows.Forms.CheckBox();
             this.DOUT4CheckBox = new System.Windows.Forms.CheckBox();
@@ -101,8 +101,8 @@ namespace Gardadex.SerialBus.Controls
             this.DOUT6CheckBox = new System.Windows.Forms.CheckBox();
             this.DOUT7CheckBox = new System.Windows.Forms.CheckBox();
             this.DOUT8CheckBox = new System.Windows.Forms.CheckBox();
-            this.AddressTextBox = new System.Windows.Forms.Label();
-            this.ModuleAddreessTextBox = new System.Windows.Forms.TextBox();
+            this.AddressLabel = new System.Windows.Forms.Label();
+            this.ModuleAddressTextBox = new System.Windows.Forms.TextBox();
             this.label1 = new System.Windows.Forms.Label();
             this.checkBox1 = new System.Windows.Forms.CheckBox();
             this.checkBox2 = new System.Windows.Forms.CheckBox();
@@ -212,14 +212,14 @@ namespace Gardadex.SerialBus.Controls
             this.StatusText.TabIndex = 58;
             this.StatusText.Text = "IN: ";
             // 
-            // DOUT1CheckedItem
+            // DOUT1CheckBox
             // 
-            this.DOUT1CheckedItem.AutoSize = true;
-            this.DOUT1CheckedItem.Location = new System.Drawing.Point(4, 195);
-            this.DOUT1CheckedItem.Name = "DOUT1CheckBox";
-            this.DOUT1CheckedItem.Size = new System.Drawing.Size(15, 14);
-            this.DOUT1CheckedItem.TabIndex = 57;
-            this.DOUT1CheckedItem.UseVisualStyleBackColor = true;
+            this.DOUT1CheckBox.AutoSize = true;
+            this.DOUT1CheckBox.Location = new System.Drawing.Point(4, 195);
+            this.DOUT1CheckBox.Name = "DOUT1CheckBox";
+            this.DOUT1CheckBox.Size = new System.Drawing.Size(15, 14);
+            this.DOUT1CheckBox.TabIndex = 57;
+            this.DOUT1CheckBox.UseVisualStyleBackColor = true;
             // 
             // DOUT2CheckBox
             // 
@@ -284,23 +284,23 @@ namespace Gardadex.SerialBus.Controls
             this.DOUT8CheckBox.TabIndex = 50;
             this.DOUT8CheckBox.UseVisualStyleBackColor = true;
             // 
-            // AddressTextBox
+            // AddressLabel
             // 
-            this.AddressTextBox.AutoSize = true;
-            this.AddressTextBox.Location = new System.Drawing.Point(42, 8);
-            this.AddressTextBox.Name = "AddressTextBox";
-            this.AddressTextBox.Size = new System.Drawing.Size(50, 13);
-            this.AddressTextBox.TabIndex = 49;
-            this.AddressTextBox.Text = "Address/ID";
+            this.AddressLabel.AutoSize = true;
+            this.AddressLabel.Location = new System.Drawing.Point(42, 8);
+            this.AddressLabel.Name = "AddressLabel";
+            this.AddressLabel.Size = new System.Drawing.Size(50, 13);
+            this.AddressLabel.TabIndex = 49;
+            this.AddressLabel.Text = "Address/ID";
             // 
-            // ModuleAddreessTextBox
+            // ModuleAddressTextBox
             // 
-            this.ModuleAddreessTextBox.Location = new System.Drawing.Point(4, 5);
-            this.ModuleAddreessTextBox.Name = "ModuleAddreessTextBox";
-            this.ModuleAddreessTextBox.ReadOnly = true;
-            this.ModuleAddreessTextBox.Size = new System.Drawing.Size(32, 20);
-            this.ModuleAddreessTextBox.TabIndex = 48;
-            this.ModuleAddreessTextBox.TextAlign = System.Windows.Forms.HorizontalAlignment.Center;
+            this.ModuleAddressTextBox.Location = new System.Drawing.Point(4, 5);
+            this.ModuleAddressTextBox.Name = "ModuleAddressTextBox";
+            this.ModuleAddressTextBox.ReadOnly = true;
+            this.ModuleAddressTextBox.Size = new System.Drawing.Size(32, 20);
+            this.ModuleAddressTextBox.TabIndex = 48;
+            this.ModuleAddressTextBox.TextAlign = System.Windows.Forms.HorizontalAlignment.Center;
             // 
             // label1
             // 
@@ -406,7 +406,7 @@ namespace Gardadex.SerialBus.Controls
             this.Controls.Add(this.DIN7StatusCheckBox);
             this.Controls.Add(this.DIN8StatusCheckBox);
             this.Controls.Add(this.StatusText);
-            this.Controls.Add(this.DOUT1CheckedItem);
+            this.Controls.Add(this.DOUT1CheckBox);
             this.Controls.Add(this.DOUT2CheckBox);
             this.Controls.Add(this.DOUT3CheckBox);
             this.Controls.Add(this.DOUT4CheckBox);
@@ -414,8 +414,8 @@ namespace Gardadex.SerialBus.Controls
             this.Controls.Add(this.DOUT6CheckBox);
             this.Controls.Add(this.DOUT7CheckBox);
             this.Controls.Add(this.DOUT8CheckBox);
-            this.Controls.Add(this.AddressTextBox);
-            this.Controls.Add(this.ModuleAddreessTextBox);
+            this.Controls.Add(this.AddressLabel);
+            this.Controls.Add(this.ModuleAddressTextBox);
             this.Name = "DOUT8SvControl";
             this.Size = new System.Drawing.Size(116, 215);
             this.ResumeLayout(false);
@@ -439,7 +439,7 @@ namespace Gardadex.SerialBus.Controls
                 return false;
             }
             bySlaveAddr = Convert.ToByte(args[0]);
-            ModuleAddreessTextBox.Text = string.Format("{0:d}", bySlaveAddr);
+            ModuleAddressTextBox.Text = string.Format("{0:d}", bySlaveAddr);
             svPacket = packet;
             Firmware = firmwareVersion;
 

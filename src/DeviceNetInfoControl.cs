@@ -465,16 +465,16 @@ namespace Gardadex.SerialBus.Controls
 		/// <param name="e">N/A</param>
 		private void ApplyDeviceNetSettings(object sender, EventArgs e)
 		{
-			stDeviceNetSettings dept = info.deviceNetSettings;
+			stDeviceNetSettings settings = info.deviceNetSettings;
 			if (chkTermDrain.Checked)
-				dept.deviceNetSettings = enumDeviceNetSettings.DND_TERMDRAIN;
+				settings.deviceNetSettings = enumDeviceNetSettings.DND_TERMDRAIN;
 			else if(rbtnReverse.Checked)
-				dept.deviceNetSettings = enumDeviceNetSettings.DND_REVERSE;
+				settings.deviceNetSettings = enumDeviceNetSettings.DND_REVERSE;
 			else if(rbtnNormal.Checked)
-				dept.deviceNetSettings = enumDeviceNetSettings.DND_NORMAL;
+				settings.deviceNetSettings = enumDeviceNetSettings.DND_NORMAL;
 			else
-				dept.deviceNetSettings = enumDeviceNetSettings.DND_CLEAR;
-			if (packet.SetDeviceNetSettings(dept) != TargetCommunications.enumPacketError.NoError)
+				settings.deviceNetSettings = enumDeviceNetSettings.DND_CLEAR;
+			if (packet.SetDeviceNetSettings(settings) != TargetCommunications.enumPacketError.NoError)
 			{
 				MessageBox.Show("Unable to set DeviceNet Settings!");
 				return;

@@ -49,7 +49,7 @@ namespace Gardadex.SerialBus.Controls
             enumPacketError error = svPacket.GetFactorySettings(ref Settings);
             if (error == enumPacketError.NoError)
             {
-                enumSupportedProtocols Protocols = (enumSupportedProtocols)(int)Settings.supportedProtocols;
+                enumSupportedProtocols Protocols = (enumSupportedProtocols)Settings.supportedProtocols;
                 if ((Protocols & enumSupportedProtocols.eSP_EthernetIp) == enumSupportedProtocols.eSP_EthernetIp)
                     checkBox2.Checked = true;
                 else
@@ -87,7 +87,7 @@ namespace Gardadex.SerialBus.Controls
         /// </summary>
         /// <param name="sender"></param>
         /// <param name="e"></param>
-        private void button1_Click(object sender, EventArgs e)
+        private void btnOk_Click(object sender, EventArgs e)
         {
             stFactorySettings Settings = new stFactorySettings();
             Settings.supportedProtocols = 0;
@@ -146,7 +146,7 @@ namespace Gardadex.SerialBus.Controls
             this.btnOk.TabIndex = 5;
             this.btnOk.Text = "OK";
             this.btnOk.UseVisualStyleBackColor = true;
-            this.btnOk.Click += new System.EventHandler(this.button1_Click);
+            this.btnOk.Click += new System.EventHandler(this.btnOk_Click);
             // 
             // btnCancel
             // 
