@@ -15,7 +15,7 @@ namespace Gardadex.SerialBus.Controls
 			private System.Version firmwareVersion;
 			private byte address;
 			private CheckBox [] checkboxesInputs;
-			private CheckBox [] checkboxesLatchedQuad;
+			private CheckBox [] checkboxesOutputs;
 			private CheckBox [] checkboxesLatchedEdge;
 			private CheckBox [] checkboxesDefaults;
 			private bool disableOutputs;
@@ -25,6 +25,16 @@ namespace Gardadex.SerialBus.Controls
 			#region ControlLabels and such
 				private System.Windows.Forms.Label label1;
 				private System.Windows.Forms.Label label2;
+				private System.Windows.Forms.CheckBox checkBoxIn81;
+				private System.Windows.Forms.CheckBox checkBoxIn82;
+				private System.Windows.Forms.CheckBox checkBoxIn83;
+				private System.Windows.Forms.CheckBox checkBoxIn84;
+				private System.Windows.Forms.CheckBox checkBoxIn85;
+				private System.Windows.Forms.CheckBox checkBoxIn86;
+				private System.Windows.Forms.CheckBox checkBoxIn87;
+				private System.Windows.Forms.CheckBox checkBoxIn88;
+				private System.Windows.Forms.TextBox tbAddress;
+				private Label label3;
 				private System.Windows.Forms.CheckBox checkBoxOut81;
 				private System.Windows.Forms.CheckBox checkBoxOut82;
 				private System.Windows.Forms.CheckBox checkBoxOut83;
@@ -33,16 +43,6 @@ namespace Gardadex.SerialBus.Controls
 				private System.Windows.Forms.CheckBox checkBoxOut86;
 				private System.Windows.Forms.CheckBox checkBoxOut87;
 				private System.Windows.Forms.CheckBox checkBoxOut88;
-				private System.Windows.Forms.TextBox tbAddress;
-				private Label label3;
-				private System.Windows.Forms.CheckBox checkBoxQuad81;
-				private System.Windows.Forms.CheckBox checkBoxQuad82;
-				private System.Windows.Forms.CheckBox checkBoxQuad83;
-				private System.Windows.Forms.CheckBox checkBoxQuad84;
-				private System.Windows.Forms.CheckBox checkBoxQuad85;
-				private System.Windows.Forms.CheckBox checkBoxQuad86;
-				private System.Windows.Forms.CheckBox checkBoxQuad87;
-				private System.Windows.Forms.CheckBox checkBoxQuad88;
 				private Label label4;
 				private CheckBox checkBoxEdge81;
 				private CheckBox checkBoxEdge82;
@@ -85,16 +85,16 @@ namespace Gardadex.SerialBus.Controls
 
 			this.checkboxesInputs = new CheckBox[8];
 			this.checkboxesLatchedEdge = new CheckBox[8];
-			this.checkboxesLatchedQuad = new CheckBox[8];
+			this.checkboxesOutputs = new CheckBox[8];
             this.checkboxesDefaults = new CheckBox[8];
 
 			for(int i = 0; i < 8; i++)
 			{				
-                this.checkboxesInputs[i] = (CheckBox)this.Controls.Find(string.Format("checkBoxOut8{0}", i + 1), true)[0];
+                this.checkboxesInputs[i] = (CheckBox)this.Controls.Find(string.Format("checkBoxIn8{0}", i + 1), true)[0];
 				this.checkboxesLatchedEdge[i] = (CheckBox)this.Controls.Find(string.Format("checkBoxEdge8{0}", i + 1), true)[0];
-				this.checkboxesLatchedQuad[i] = (CheckBox)this.Controls.Find(string.Format("checkBoxQuad8{0}", i + 1), true)[0];
+				this.checkboxesOutputs[i] = (CheckBox)this.Controls.Find(string.Format("checkBoxOut8{0}", i + 1), true)[0];
 				this.checkboxesDefaults[i] = (CheckBox)this.Controls.Find(string.Format("checkBoxDef8{0}", i + 1), true)[0];
-                checkboxesLatchedQuad[i].CheckedChanged += new EventHandler(ProcessControlCheckedChange);
+                checkboxesOutputs[i].CheckedChanged += new EventHandler(ProcessControlCheckedChange);
 			}
 
 			this.disableOutputs = false;
@@ -158,9 +158,9 @@ namespace Gardadex.SerialBus.Controls
 					for(int location = 0; location < 8; location++)
 					{
 						if((output & (0x01 << location)) == (0x01 << location))
-							this.checkboxesLatchedQuad[location].Checked = true;
+							this.checkboxesOutputs[location].Checked = true;
 						else
-							this.checkboxesLatchedQuad[location].Checked = false;
+							this.checkboxesOutputs[location].Checked = false;
 					}
 					this.disableOutputs = false;
 				}
@@ -175,7 +175,7 @@ namespace Gardadex.SerialBus.Controls
 			{
                 checkboxesInputs[location].Checked = ((regIn[offset] >> location) & 0x01) != 0 ? true : false;
                 checkboxesLatchedEdge[location].Checked = ((regIn[offset] >> (location + 8)) & 0x01) != 0 ? true : false;
-				checkboxesLatchedQuad[location].Checked = ((regOut[offset] >> location) & 0x01) != 0 ? true : false;
+				checkboxesOutputs[location].Checked = ((regOut[offset] >> location) & 0x01) != 0 ? true : false;
 			}
 			this.disableOutputs = false;
 			return true;
@@ -193,8 +193,8 @@ namespace Gardadex.SerialBus.Controls
             else if (attrib == (int)enumModuleAttribute.AttribSvCurrentOutputs)
 			{
 				this.disableOutputs = true;
-				for(int i=0; i < this.checkboxesLatchedQuad.Length; i++)
-					this.checkboxesLatchedQuad[i].Checked = ((data >> i) & 0x01) != 0 ? true : false ;
+				for(int i=0; i < this.checkboxesOutputs.Length; i++)
+					this.checkboxesOutputs[i].Checked = ((data >> i) & 0x01) != 0 ? true : false ;
 				this.disableOutputs = false;
 			}
 
@@ -271,7 +271,7 @@ namespace Gardadex.SerialBus.Controls
 			
 				for(int i=0; i < 8; i++)
 				{
-					if(checkboxesLatchedQuad[i].Checked)
+					if(checkboxesOutputs[i].Checked)
 						this.dioOutputs |= (byte)(0x01 << i);
 				}
 
@@ -303,6 +303,16 @@ namespace Gardadex.SerialBus.Controls
 		{
             this.label1 = new System.Windows.Forms.Label();
             this.label2 = new System.Windows.Forms.Label();
+            this.checkBoxIn81 = new System.Windows.Forms.CheckBox();
+            this.checkBoxIn82 = new System.Windows.Forms.CheckBox();
+            this.checkBoxIn83 = new System.Windows.Forms.CheckBox();
+            this.checkBoxIn84 = new System.Windows.Forms.CheckBox();
+            this.checkBoxIn85 = new System.Windows.Forms.CheckBox();
+            this.checkBoxIn86 = new System.Windows.Forms.CheckBox();
+            this.checkBoxIn87 = new System.Windows.Forms.CheckBox();
+            this.checkBoxIn88 = new System.Windows.Forms.CheckBox();
+            this.tbAddress = new System.Windows.Forms.TextBox();
+            this.label3 = new System.Windows.Forms.Label();
             this.checkBoxOut81 = new System.Windows.Forms.CheckBox();
             this.checkBoxOut82 = new System.Windows.Forms.CheckBox();
             this.checkBoxOut83 = new System.Windows.Forms.CheckBox();
@@ -311,16 +321,6 @@ namespace Gardadex.SerialBus.Controls
             this.checkBoxOut86 = new System.Windows.Forms.CheckBox();
             this.checkBoxOut87 = new System.Windows.Forms.CheckBox();
             this.checkBoxOut88 = new System.Windows.Forms.CheckBox();
-            this.tbAddress = new System.Windows.Forms.TextBox();
-            this.label3 = new System.Windows.Forms.Label();
-            this.checkBoxQuad81 = new System.Windows.Forms.CheckBox();
-            this.checkBoxQuad82 = new System.Windows.Forms.CheckBox();
-            this.checkBoxQuad83 = new System.Windows.Forms.CheckBox();
-            this.checkBoxQuad84 = new System.Windows.Forms.CheckBox();
-            this.checkBoxQuad85 = new System.Windows.Forms.CheckBox();
-            this.checkBoxQuad86 = new System.Windows.Forms.CheckBox();
-            this.checkBoxQuad87 = new System.Windows.Forms.CheckBox();
-            this.checkBoxQuad88 = new System.Windows.Forms.CheckBox();
             this.label4 = new System.Windows.Forms.Label();
             this.checkBoxEdge81 = new System.Windows.Forms.CheckBox();
             this.checkBoxEdge82 = new System.Windows.Forms.CheckBox();
@@ -359,85 +359,85 @@ namespace Gardadex.SerialBus.Controls
             this.label2.TabIndex = 28;
             this.label2.Text = "In";
             // 
-            // checkBoxOut81
+            // checkBoxIn81
             // 
-            this.checkBoxOut81.AutoCheck = false;
-            this.checkBoxOut81.AutoSize = true;
-            this.checkBoxOut81.Location = new System.Drawing.Point(3, 193);
-            this.checkBoxOut81.Name = "checkBoxOut81";
-            this.checkBoxOut81.Size = new System.Drawing.Size(15, 14);
-            this.checkBoxOut81.TabIndex = 27;
-            this.checkBoxOut81.UseVisualStyleBackColor = true;
+            this.checkBoxIn81.AutoCheck = false;
+            this.checkBoxIn81.AutoSize = true;
+            this.checkBoxIn81.Location = new System.Drawing.Point(3, 193);
+            this.checkBoxIn81.Name = "checkBoxIn81";
+            this.checkBoxIn81.Size = new System.Drawing.Size(15, 14);
+            this.checkBoxIn81.TabIndex = 27;
+            this.checkBoxIn81.UseVisualStyleBackColor = true;
             // 
-            // checkBoxOut82
+            // checkBoxIn82
             // 
-            this.checkBoxOut82.AutoCheck = false;
-            this.checkBoxOut82.AutoSize = true;
-            this.checkBoxOut82.Location = new System.Drawing.Point(3, 173);
-            this.checkBoxOut82.Name = "checkBoxOut82";
-            this.checkBoxOut82.Size = new System.Drawing.Size(15, 14);
-            this.checkBoxOut82.TabIndex = 26;
-            this.checkBoxOut82.UseVisualStyleBackColor = true;
+            this.checkBoxIn82.AutoCheck = false;
+            this.checkBoxIn82.AutoSize = true;
+            this.checkBoxIn82.Location = new System.Drawing.Point(3, 173);
+            this.checkBoxIn82.Name = "checkBoxIn82";
+            this.checkBoxIn82.Size = new System.Drawing.Size(15, 14);
+            this.checkBoxIn82.TabIndex = 26;
+            this.checkBoxIn82.UseVisualStyleBackColor = true;
             // 
-            // checkBoxOut83
+            // checkBoxIn83
             // 
-            this.checkBoxOut83.AutoCheck = false;
-            this.checkBoxOut83.AutoSize = true;
-            this.checkBoxOut83.Location = new System.Drawing.Point(3, 153);
-            this.checkBoxOut83.Name = "checkBoxOut83";
-            this.checkBoxOut83.Size = new System.Drawing.Size(15, 14);
-            this.checkBoxOut83.TabIndex = 25;
-            this.checkBoxOut83.UseVisualStyleBackColor = true;
+            this.checkBoxIn83.AutoCheck = false;
+            this.checkBoxIn83.AutoSize = true;
+            this.checkBoxIn83.Location = new System.Drawing.Point(3, 153);
+            this.checkBoxIn83.Name = "checkBoxIn83";
+            this.checkBoxIn83.Size = new System.Drawing.Size(15, 14);
+            this.checkBoxIn83.TabIndex = 25;
+            this.checkBoxIn83.UseVisualStyleBackColor = true;
             // 
-            // checkBoxOut84
+            // checkBoxIn84
             // 
-            this.checkBoxOut84.AutoCheck = false;
-            this.checkBoxOut84.AutoSize = true;
-            this.checkBoxOut84.Location = new System.Drawing.Point(3, 133);
-            this.checkBoxOut84.Name = "checkBoxOut84";
-            this.checkBoxOut84.Size = new System.Drawing.Size(15, 14);
-            this.checkBoxOut84.TabIndex = 24;
-            this.checkBoxOut84.UseVisualStyleBackColor = true;
+            this.checkBoxIn84.AutoCheck = false;
+            this.checkBoxIn84.AutoSize = true;
+            this.checkBoxIn84.Location = new System.Drawing.Point(3, 133);
+            this.checkBoxIn84.Name = "checkBoxIn84";
+            this.checkBoxIn84.Size = new System.Drawing.Size(15, 14);
+            this.checkBoxIn84.TabIndex = 24;
+            this.checkBoxIn84.UseVisualStyleBackColor = true;
             // 
-            // checkBoxOut85
+            // checkBoxIn85
             // 
-            this.checkBoxOut85.AutoCheck = false;
-            this.checkBoxOut85.AutoSize = true;
-            this.checkBoxOut85.Location = new System.Drawing.Point(3, 113);
-            this.checkBoxOut85.Name = "checkBoxOut85";
-            this.checkBoxOut85.Size = new System.Drawing.Size(15, 14);
-            this.checkBoxOut85.TabIndex = 23;
-            this.checkBoxOut85.UseVisualStyleBackColor = true;
+            this.checkBoxIn85.AutoCheck = false;
+            this.checkBoxIn85.AutoSize = true;
+            this.checkBoxIn85.Location = new System.Drawing.Point(3, 113);
+            this.checkBoxIn85.Name = "checkBoxIn85";
+            this.checkBoxIn85.Size = new System.Drawing.Size(15, 14);
+            this.checkBoxIn85.TabIndex = 23;
+            this.checkBoxIn85.UseVisualStyleBackColor = true;
             // 
-            // checkBoxOut86
+            // checkBoxIn86
             // 
-            this.checkBoxOut86.AutoCheck = false;
-            this.checkBoxOut86.AutoSize = true;
-            this.checkBoxOut86.Location = new System.Drawing.Point(3, 93);
-            this.checkBoxOut86.Name = "checkBoxOut86";
-            this.checkBoxOut86.Size = new System.Drawing.Size(15, 14);
-            this.checkBoxOut86.TabIndex = 22;
-            this.checkBoxOut86.UseVisualStyleBackColor = true;
+            this.checkBoxIn86.AutoCheck = false;
+            this.checkBoxIn86.AutoSize = true;
+            this.checkBoxIn86.Location = new System.Drawing.Point(3, 93);
+            this.checkBoxIn86.Name = "checkBoxIn86";
+            this.checkBoxIn86.Size = new System.Drawing.Size(15, 14);
+            this.checkBoxIn86.TabIndex = 22;
+            this.checkBoxIn86.UseVisualStyleBackColor = true;
             // 
-            // checkBoxOut87
+            // checkBoxIn87
             // 
-            this.checkBoxOut87.AutoCheck = false;
-            this.checkBoxOut87.AutoSize = true;
-            this.checkBoxOut87.Location = new System.Drawing.Point(3, 73);
-            this.checkBoxOut87.Name = "checkBoxOut87";
-            this.checkBoxOut87.Size = new System.Drawing.Size(15, 14);
-            this.checkBoxOut87.TabIndex = 21;
-            this.checkBoxOut87.UseVisualStyleBackColor = true;
+            this.checkBoxIn87.AutoCheck = false;
+            this.checkBoxIn87.AutoSize = true;
+            this.checkBoxIn87.Location = new System.Drawing.Point(3, 73);
+            this.checkBoxIn87.Name = "checkBoxIn87";
+            this.checkBoxIn87.Size = new System.Drawing.Size(15, 14);
+            this.checkBoxIn87.TabIndex = 21;
+            this.checkBoxIn87.UseVisualStyleBackColor = true;
             // 
-            // checkBoxOut88
+            // checkBoxIn88
             // 
-            this.checkBoxOut88.AutoCheck = false;
-            this.checkBoxOut88.AutoSize = true;
-            this.checkBoxOut88.Location = new System.Drawing.Point(3, 53);
-            this.checkBoxOut88.Name = "checkBoxOut88";
-            this.checkBoxOut88.Size = new System.Drawing.Size(15, 14);
-            this.checkBoxOut88.TabIndex = 20;
-            this.checkBoxOut88.UseVisualStyleBackColor = true;
+            this.checkBoxIn88.AutoCheck = false;
+            this.checkBoxIn88.AutoSize = true;
+            this.checkBoxIn88.Location = new System.Drawing.Point(3, 53);
+            this.checkBoxIn88.Name = "checkBoxIn88";
+            this.checkBoxIn88.Size = new System.Drawing.Size(15, 14);
+            this.checkBoxIn88.TabIndex = 20;
+            this.checkBoxIn88.UseVisualStyleBackColor = true;
             // 
             // tbAddress
             // 
@@ -457,77 +457,77 @@ namespace Gardadex.SerialBus.Controls
             this.label3.TabIndex = 38;
             this.label3.Text = "Leq";
             // 
-            // checkBoxQuad81
+            // checkBoxOut81
             // 
-            this.checkBoxQuad81.AutoSize = true;
-            this.checkBoxQuad81.Location = new System.Drawing.Point(44, 193);
-            this.checkBoxQuad81.Name = "checkBoxQuad81";
-            this.checkBoxQuad81.Size = new System.Drawing.Size(15, 14);
-            this.checkBoxQuad81.TabIndex = 37;
-            this.checkBoxQuad81.UseVisualStyleBackColor = true;
+            this.checkBoxOut81.AutoSize = true;
+            this.checkBoxOut81.Location = new System.Drawing.Point(44, 193);
+            this.checkBoxOut81.Name = "checkBoxOut81";
+            this.checkBoxOut81.Size = new System.Drawing.Size(15, 14);
+            this.checkBoxOut81.TabIndex = 37;
+            this.checkBoxOut81.UseVisualStyleBackColor = true;
             // 
-            // checkBoxQuad82
+            // checkBoxOut82
             // 
-            this.checkBoxQuad82.AutoSize = true;
-            this.checkBoxQuad82.Location = new System.Drawing.Point(44, 173);
-            this.checkBoxQuad82.Name = "checkBoxQuad82";
-            this.checkBoxQuad82.Size = new System.Drawing.Size(15, 14);
-            this.checkBoxQuad82.TabIndex = 36;
-            this.checkBoxQuad82.UseVisualStyleBackColor = true;
+            this.checkBoxOut82.AutoSize = true;
+            this.checkBoxOut82.Location = new System.Drawing.Point(44, 173);
+            this.checkBoxOut82.Name = "checkBoxOut82";
+            this.checkBoxOut82.Size = new System.Drawing.Size(15, 14);
+            this.checkBoxOut82.TabIndex = 36;
+            this.checkBoxOut82.UseVisualStyleBackColor = true;
             // 
-            // checkBoxQuad83
+            // checkBoxOut83
             // 
-            this.checkBoxQuad83.AutoSize = true;
-            this.checkBoxQuad83.Location = new System.Drawing.Point(44, 153);
-            this.checkBoxQuad83.Name = "checkBoxQuad83";
-            this.checkBoxQuad83.Size = new System.Drawing.Size(15, 14);
-            this.checkBoxQuad83.TabIndex = 35;
-            this.checkBoxQuad83.UseVisualStyleBackColor = true;
+            this.checkBoxOut83.AutoSize = true;
+            this.checkBoxOut83.Location = new System.Drawing.Point(44, 153);
+            this.checkBoxOut83.Name = "checkBoxOut83";
+            this.checkBoxOut83.Size = new System.Drawing.Size(15, 14);
+            this.checkBoxOut83.TabIndex = 35;
+            this.checkBoxOut83.UseVisualStyleBackColor = true;
             // 
-            // checkBoxQuad84
+            // checkBoxOut84
             // 
-            this.checkBoxQuad84.AutoSize = true;
-            this.checkBoxQuad84.Location = new System.Drawing.Point(44, 133);
-            this.checkBoxQuad84.Name = "checkBoxQuad84";
-            this.checkBoxQuad84.Size = new System.Drawing.Size(15, 14);
-            this.checkBoxQuad84.TabIndex = 34;
-            this.checkBoxQuad84.UseVisualStyleBackColor = true;
+            this.checkBoxOut84.AutoSize = true;
+            this.checkBoxOut84.Location = new System.Drawing.Point(44, 133);
+            this.checkBoxOut84.Name = "checkBoxOut84";
+            this.checkBoxOut84.Size = new System.Drawing.Size(15, 14);
+            this.checkBoxOut84.TabIndex = 34;
+            this.checkBoxOut84.UseVisualStyleBackColor = true;
             // 
-            // checkBoxQuad85
+            // checkBoxOut85
             // 
-            this.checkBoxQuad85.AutoSize = true;
-            this.checkBoxQuad85.Location = new System.Drawing.Point(44, 113);
-            this.checkBoxQuad85.Name = "checkBoxQuad85";
-            this.checkBoxQuad85.Size = new System.Drawing.Size(15, 14);
-            this.checkBoxQuad85.TabIndex = 33;
-            this.checkBoxQuad85.UseVisualStyleBackColor = true;
+            this.checkBoxOut85.AutoSize = true;
+            this.checkBoxOut85.Location = new System.Drawing.Point(44, 113);
+            this.checkBoxOut85.Name = "checkBoxOut85";
+            this.checkBoxOut85.Size = new System.Drawing.Size(15, 14);
+            this.checkBoxOut85.TabIndex = 33;
+            this.checkBoxOut85.UseVisualStyleBackColor = true;
             // 
-            // checkBoxQuad86
+            // checkBoxOut86
             // 
-            this.checkBoxQuad86.AutoSize = true;
-            this.checkBoxQuad86.Location = new System.Drawing.Point(44, 93);
-            this.checkBoxQuad86.Name = "checkBoxQuad86";
-            this.checkBoxQuad86.Size = new System.Drawing.Size(15, 14);
-            this.checkBoxQuad86.TabIndex = 32;
-            this.checkBoxQuad86.UseVisualStyleBackColor = true;
+            this.checkBoxOut86.AutoSize = true;
+            this.checkBoxOut86.Location = new System.Drawing.Point(44, 93);
+            this.checkBoxOut86.Name = "checkBoxOut86";
+            this.checkBoxOut86.Size = new System.Drawing.Size(15, 14);
+            this.checkBoxOut86.TabIndex = 32;
+            this.checkBoxOut86.UseVisualStyleBackColor = true;
             // 
-            // checkBoxQuad87
+            // checkBoxOut87
             // 
-            this.checkBoxQuad87.AutoSize = true;
-            this.checkBoxQuad87.Location = new System.Drawing.Point(44, 73);
-            this.checkBoxQuad87.Name = "checkBoxQuad87";
-            this.checkBoxQuad87.Size = new System.Drawing.Size(15, 14);
-            this.checkBoxQuad87.TabIndex = 31;
-            this.checkBoxQuad87.UseVisualStyleBackColor = true;
+            this.checkBoxOut87.AutoSize = true;
+            this.checkBoxOut87.Location = new System.Drawing.Point(44, 73);
+            this.checkBoxOut87.Name = "checkBoxOut87";
+            this.checkBoxOut87.Size = new System.Drawing.Size(15, 14);
+            this.checkBoxOut87.TabIndex = 31;
+            this.checkBoxOut87.UseVisualStyleBackColor = true;
             // 
-            // checkBoxQuad88
+            // checkBoxOut88
             // 
-            this.checkBoxQuad88.AutoSize = true;
-            this.checkBoxQuad88.Location = new System.Drawing.Point(44, 53);
-            this.checkBoxQuad88.Name = "checkBoxQuad88";
-            this.checkBoxQuad88.Size = new System.Drawing.Size(15, 14);
-            this.checkBoxQuad88.TabIndex = 30;
-            this.checkBoxQuad88.UseVisualStyleBackColor = true;
+            this.checkBoxOut88.AutoSize = true;
+            this.checkBoxOut88.Location = new System.Drawing.Point(44, 53);
+            this.checkBoxOut88.Name = "checkBoxOut88";
+            this.checkBoxOut88.Size = new System.Drawing.Size(15, 14);
+            this.checkBoxOut88.TabIndex = 30;
+            this.checkBoxOut88.UseVisualStyleBackColor = true;
             // 
             // label4
             // 
@@ -722,16 +722,6 @@ namespace Gardadex.SerialBus.Controls
             this.Controls.Add(this.checkBoxEdge87);
             this.Controls.Add(this.checkBoxEdge88);
             this.Controls.Add(this.label3);
-            this.Controls.Add(this.checkBoxQuad81);
-            this.Controls.Add(this.checkBoxQuad82);
-            this.Controls.Add(this.checkBoxQuad83);
-            this.Controls.Add(this.checkBoxQuad84);
-            this.Controls.Add(this.checkBoxQuad85);
-            this.Controls.Add(this.checkBoxQuad86);
-            this.Controls.Add(this.checkBoxQuad87);
-            this.Controls.Add(this.checkBoxQuad88);
-            this.Controls.Add(this.label1);
-            this.Controls.Add(this.label2);
             this.Controls.Add(this.checkBoxOut81);
             this.Controls.Add(this.checkBoxOut82);
             this.Controls.Add(this.checkBoxOut83);
@@ -740,6 +730,16 @@ namespace Gardadex.SerialBus.Controls
             this.Controls.Add(this.checkBoxOut86);
             this.Controls.Add(this.checkBoxOut87);
             this.Controls.Add(this.checkBoxOut88);
+            this.Controls.Add(this.label1);
+            this.Controls.Add(this.label2);
+            this.Controls.Add(this.checkBoxIn81);
+            this.Controls.Add(this.checkBoxIn82);
+            this.Controls.Add(this.checkBoxIn83);
+            this.Controls.Add(this.checkBoxIn84);
+            this.Controls.Add(this.checkBoxIn85);
+            this.Controls.Add(this.checkBoxIn86);
+            this.Controls.Add(this.checkBoxIn87);
+            this.Controls.Add(this.checkBoxIn88);
             this.Controls.Add(this.tbAddress);
             this.Name = "DIO8Control";
             this.Size = new System.Drawing.Size(147, 215);

@@ -107,23 +107,23 @@ public class ModuleTests
         target.Outputs[(0xB0, 2)] = 0x04;
         var control = Show(enumModuleType.DIO8, 0xB0);
         control.UpdateControl();
-        Assert.Equal(Bits(0x01, 8), Checked(control, "checkBoxOut8{0}", 8));
+        Assert.Equal(Bits(0x01, 8), Checked(control, "checkBoxIn8{0}", 8));
         Assert.Equal(Bits(0x02, 8), Checked(control, "checkBoxEdge8{0}", 8));
-        Assert.Equal(Bits(0x04, 8), Checked(control, "checkBoxQuad8{0}", 8));
+        Assert.Equal(Bits(0x04, 8), Checked(control, "checkBoxOut8{0}", 8));
 
-        control.Check("checkBoxQuad81");
+        control.Check("checkBoxOut81");
         Host.PollLostThenBack(control, target);
         Assert.Equal(0x05u, target.Outputs[(0xB0, 2)]);
-        Assert.Equal(Bits(0x05, 8), Checked(control, "checkBoxQuad8{0}", 8));
+        Assert.Equal(Bits(0x05, 8), Checked(control, "checkBoxOut8{0}", 8));
         target.Outputs[(0xB0, 2)] = 0x04;
         control.UpdateControl();
         Assert.Equal(0x04u, target.Outputs[(0xB0, 2)]);
 
         var io = (ISvIoControl)control;
         io.UpdateControl(new ushort[] { 0x0203 }, new ushort[] { 0x10 }, 0);
-        Assert.Equal(Bits(0x03, 8), Checked(control, "checkBoxOut8{0}", 8));
+        Assert.Equal(Bits(0x03, 8), Checked(control, "checkBoxIn8{0}", 8));
         Assert.Equal(Bits(0x02, 8), Checked(control, "checkBoxEdge8{0}", 8));
-        Assert.Equal(Bits(0x10, 8), Checked(control, "checkBoxQuad8{0}", 8));
+        Assert.Equal(Bits(0x10, 8), Checked(control, "checkBoxOut8{0}", 8));
         io.UpdateControl(4, 0x20);
         uint data = 0;
         Assert.False(io.GetNewOutputState(ref data));
