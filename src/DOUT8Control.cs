@@ -472,7 +472,7 @@ namespace Gardadex.SerialBus.Controls
                 enumPacketError error = svPacket.WriteDigitalOutputs8(bySlaveAddr, (byte)enumDigitalOutputRegisters.Regular, 255, byOut);
                 if( error != enumPacketError.NoError)
                 {
-                    Console.WriteLine(string.Format( "Communications Error.  Unable to update Output Status."));
+                    Console.WriteLine("Communications Error.  Unable to update Output Status.");
                     bNewState = true;
                 }
                 System.Threading.Thread.Sleep(10);

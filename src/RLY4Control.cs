@@ -87,15 +87,15 @@ namespace Gardadex.SerialBus.Controls
                 System.Threading.Thread.Sleep(10);
             }
             
-            byte regIn = 0;
+            byte relayStates = 0;
 
-            if (TargetCommunications.enumPacketError.NoError == m_packet.ReadDigitalOutputs8(m_moduleAddress, (byte)enumDigitalOutputRegisters.Regular, out regIn))
+            if (TargetCommunications.enumPacketError.NoError == m_packet.ReadDigitalOutputs8(m_moduleAddress, (byte)enumDigitalOutputRegisters.Regular, out relayStates))
             {
                 m_bUpdatingControls = true;
 
                 for (int x = 0; x < 4; x++)
                 {
-                    if ((regIn & (1 << x)) == (1 << x))
+                    if ((relayStates & (1 << x)) == (1 << x))
                         m_rlyCb[x].Checked = true;
                     else
                         m_rlyCb[x].Checked = false;
