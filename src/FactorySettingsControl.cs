@@ -72,7 +72,10 @@ namespace Gardadex.SerialBus.Controls
 
             }
             else
+            {
                 Console.WriteLine("Error read Factory Settings.");
+                return false;
+            }
             return true;
 
         }
@@ -102,7 +105,10 @@ namespace Gardadex.SerialBus.Controls
 
             enumPacketError error = svPacket.SetFactorySettings(Settings);
             if (error != enumPacketError.NoError)
-                Console.WriteLine("Error setting system settings.");
+            {
+                MessageBox.Show(this, "Error setting system settings.", "Factory Settings", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                return;
+            }
 
             this.FindForm().DialogResult = DialogResult.OK;
         }

@@ -57,6 +57,7 @@ namespace Gardadex.SerialBus.Controls
             else
             {
                 Console.WriteLine("Failed to read com settings from device");
+                return false;
             }
 
             return true;
@@ -75,11 +76,16 @@ namespace Gardadex.SerialBus.Controls
 
             if (TargetCommunications.enumPacketError.NoError == err)
             {
-                settings.baud = UInt32.Parse(m_cbBaud.Text);
-                settings.com2Mode = (uint)m_cbMode.SelectedIndex;
-                settings.dataBits = (uint)(m_cbDataBits.SelectedIndex + 5);
-                settings.parity = (uint)m_cbParity.SelectedIndex;
-                settings.stopBits = (uint)(m_cbStopBits.SelectedIndex + 1);
+                if (m_cbBaud.SelectedIndex >= 0)
+                    settings.baud = UInt32.Parse(m_cbBaud.Text);
+                if (m_cbMode.SelectedIndex >= 0)
+                    settings.com2Mode = (uint)m_cbMode.SelectedIndex;
+                if (m_cbDataBits.SelectedIndex >= 0)
+                    settings.dataBits = (uint)(m_cbDataBits.SelectedIndex + 5);
+                if (m_cbParity.SelectedIndex >= 0)
+                    settings.parity = (uint)m_cbParity.SelectedIndex;
+                if (m_cbStopBits.SelectedIndex >= 0)
+                    settings.stopBits = (uint)(m_cbStopBits.SelectedIndex + 1);
 
                 err = m_packet.SetComSettings(settings);
 

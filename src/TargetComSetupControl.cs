@@ -216,6 +216,7 @@ namespace Gardadex.SerialBus.Controls
                 TargetCommunications.enumPacketError err;
                 enumSupportedProtocols selectedProtocol;
 
+                cmbProtocol.Items.Clear();
                 //Get the "Factory Settings"
                 err = targetPacket.GetFactorySettings(ref factorySettings);
                 if( err == TargetCommunications.enumPacketError.NoError )
@@ -400,6 +401,7 @@ namespace Gardadex.SerialBus.Controls
                 setupWindow.ClientSize = new System.Drawing.Size(ctlSerialConfig.Width, ctlSerialConfig.Height);
                 setupWindow.Controls.Add(ctlSerialConfig);
                 setupWindow.ShowDialog();
+                setupWindow.Dispose();
             }
             else
             {
@@ -414,6 +416,7 @@ namespace Gardadex.SerialBus.Controls
             updateForm.Init(this.targetPacket, true);
 
             updateForm.ShowDialog();
+            updateForm.Dispose();
 
         }
 
@@ -450,6 +453,7 @@ namespace Gardadex.SerialBus.Controls
             NetworkDataMappingForm ndmForm;
             ndmForm = new NetworkDataMappingForm(this.targetPacket);
             ndmForm.ShowDialog();
+            ndmForm.Dispose();
         }
     }
 }

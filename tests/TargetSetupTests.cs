@@ -53,6 +53,9 @@ public class TargetSetupTests
         target.ComSettings.selectedProtocol = (uint)enumSupportedProtocols.ModbusRtu;
         target.DefaultIoState.commsTimeout = 100;
         var control = Show<TargetComSetupControl>(ControlGenerator.enumControlType.TargetComsSetup, target);
+        target.Connected = false;
+        Assert.False(control.UpdateControl());
+        target.Connected = true;
         Assert.True(control.UpdateControl());
         var protocol = control.Find<ComboBox>("cmbProtocol");
         Assert.Equal(new[] { "Pass-Through (Divelbiss)", "Modbus RTU", "DeviceNet CIP" }, protocol.Items.Cast<string>());
@@ -80,6 +83,10 @@ public class TargetSetupTests
         Assert.True(control.UpdateControl());
         target.Connected = false;
         Assert.False(control.UpdateControl());
+        target.Connected = true;
+        control.Init(target, Host.Latest);
+        Assert.True(control.UpdateControl());
+        Assert.Equal(new[] { "Pass-Through (Divelbiss)", "Modbus RTU", "DeviceNet CIP" }, protocol.Items.Cast<string>());
     }
 
     [Fact]
@@ -89,8 +96,10 @@ public class TargetSetupTests
         var control = Show<TargetComSetupControl>(ControlGenerator.enumControlType.TargetComsSetup, target);
         control.UpdateControl();
         string shown = null;
+        Form window = null;
         Host.Answering(() => control.Press("btnSerialConfig"), (System.Action<Form>)(dialog =>
         {
+            window = dialog;
             shown = string.Join(",", new[] { "m_cbBaud", "m_cbParity", "m_cbDataBits", "m_cbStopBits", "m_cbMode" }.Select(n => dialog.Find<ComboBox>(n).Text));
             dialog.Find<ComboBox>("m_cbBaud").Text = "19200";
             dialog.Find<ComboBox>("m_cbParity").Text = "Even";
@@ -101,6 +110,16 @@ public class TargetSetupTests
         }));
         Assert.Equal("9600,None,8,1,RS-232", shown);
         Assert.Equal(new uint[] { 19200, 2, 7, 2, 1 }, new[] { target.ComSettings.baud, target.ComSettings.parity, target.ComSettings.dataBits, target.ComSettings.stopBits, target.ComSettings.com2Mode });
+        Assert.True(window.IsDisposed);
+
+        // a baud rate that the list lacks is kept
+        target.ComSettings.baud = 1200;
+        var config = Host.Show((SerialConfigControl)ControlGenerator.GetControl(ControlGenerator.enumControlType.SerialConfig, Host.Latest), target, Host.Latest);
+        config.Find<ComboBox>("m_cbParity").Text = "Odd";
+        config.Press("m_btnCommit");
+        Assert.Equal(new uint[] { 1200, 1 }, new[] { target.ComSettings.baud, target.ComSettings.parity });
+        target.Connected = false;
+        Assert.False(config.UpdateControl());
     }
 
     [Fact]
@@ -111,8 +130,10 @@ public class TargetSetupTests
         target.EthernetSetup.macAddr = new byte[] { 0x00, 0x50, 0xC2, 0x10, 0x20, 0x30 };
         var control = Show<TargetComSetupControl>(ControlGenerator.enumControlType.TargetComsSetup, target);
         control.UpdateControl();
-        var seen = Host.Answering(() => control.Press("btnBootConfig"), "Close");
+        Form options = null;
+        var seen = Host.Answering(() => control.Press("btnBootConfig"), (System.Action<Form>)(dialog => options = dialog));
         Assert.Contains("00:50:C2:10:20:30", seen[0]);
+        Assert.True(options.IsDisposed);
     }
 
     [Fact]
@@ -124,6 +145,12 @@ public class TargetSetupTests
         Assert.Equal(new[] { false, false, true, true }, new[] { 1, 2, 3, 4 }.Select(i => control.Find<CheckBox>("checkBox" + i).Checked));
         control.Check("checkBox1");
         control.Check("checkBox4", false);
+        target.Connected = false;
+        Assert.False(control.UpdateControl());
+        var seen = Host.Answering(() => control.Press("btnOk"), "OK");
+        Assert.Contains("Error setting system settings.", seen[0]);
+        Assert.Equal(DialogResult.None, control.FindForm().DialogResult);
+        target.Connected = true;
         control.Press("btnOk");
         Assert.Equal((uint)(enumSupportedProtocols.ModbusTcpIp | enumSupportedProtocols.DeviceNetCip), target.FactorySettings.supportedProtocols);
     }
