@@ -493,6 +493,7 @@ namespace Gardadex.SerialBus.Controls
 			DeviceNetDiagForm frm = new DeviceNetDiagForm(this.packet);
 
 			frm.ShowDialog();
+			frm.Dispose();
 		}
 	}
 }

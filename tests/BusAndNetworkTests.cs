@@ -79,8 +79,10 @@ public class BusAndNetworkTests
         var control = Host.Show((TargetComSetupControl)ControlGenerator.GetControl(ControlGenerator.enumControlType.TargetComsSetup, Host.Latest), target, Host.Latest);
         control.UpdateControl();
         List<string> addresses = null, data = null;
+        Form shown = null;
         Host.Answering(() => control.Press("btnNetworkMap"), (Action<Form>)(map =>
         {
+            shown = map;
             addresses = Cells(map.Find<DataGridView>("dataGridView1"), 0);
             data = Cells(map.Find<DataGridView>("dataGridView1"), 2);
         }));
@@ -88,6 +90,7 @@ public class BusAndNetworkTests
         Assert.Equal(new[] { "Actual Mode", "Change Status", "DIN8 Input", "DOUT8 Status", "DIN8 Status" }, data.Take(5));
         Assert.Equal(new[] { "300", "301", "302", "303" }, addresses.Skip(12));
         Assert.Equal(new[] { "Operating Mode", "Reset", "", "DOUT8 OUT" }, data.Skip(12));
+        Assert.True(shown.IsDisposed);
     }
 
     [Fact]

@@ -74,8 +74,10 @@ public class DeviceNetTests
         target.DeviceNetStatusText = "Bus power present";
         var control = Show(target);
         string[] states = null, refreshed = null, outputs = null;
+        Form shown = null;
         Host.Answering(() => control.Press("btnOpenDiag"), (Action<Form>)(diag =>
         {
+            shown = diag;
             states = diag.Find<ListView>("infoListView").Items.Cast<ListViewItem>().Select(i => i.Text + ": " + i.SubItems[1].Text).ToArray();
             var output = diag.Find<RichTextBox>("outputTextBox");
             Func<string, string, string, string> read = (cls, instance, attribute) =>
@@ -95,5 +97,6 @@ public class DeviceNetTests
         Assert.Equal(new[] { "Status 7: Bus power present", "Value: 3", "Value: 4660", "Value: 305419896", "3 bytes returned.",
             "Read failed: Request not supported by target", "Class, instance and attribute must be numbers from 0 to 255." }, outputs);
         Assert.Equal(new[] { "Explicit Connection", "Polled I/O Connection", "Change of State Connection" }, refreshed);
+        Assert.True(shown.IsDisposed);
     }
 }
