@@ -59,6 +59,7 @@ static class Program
             Form setupWindow = new Form { Text = "Factory Settings", ClientSize = control.Size };
             setupWindow.Controls.Add(control);
             setupWindow.ShowDialog();
+            setupWindow.Dispose();
         };
         form.Controls.Add(factorySettings);
 
